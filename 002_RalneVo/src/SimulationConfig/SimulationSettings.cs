@@ -1,0 +1,917 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace SimulationConfig
+{
+	/// <summary>
+	/// Holds the simulator's settings read from probe.ini in the system directory, plus the tables
+	/// sized from them. It is populated once by the constructor, and the setters only overwrite
+	/// fields without re-reading or resizing anything.
+	/// </summary>
+	internal class SimulationSettings
+	{
+		private bool settingsLoaded;
+
+		private int drillCount;
+
+		private int slotCount;
+
+		private int spareCount;
+
+		private string iniPath;
+
+		private string binPath;
+
+		private string systemPath;
+
+		private string cadConfigPath;
+
+		private string reportPath;
+
+		private string modulePath;
+
+		private string maskFilePath;
+
+		private string maskIndexFile;
+
+		private Timing.TickRecord[] maskRows;
+
+		private Measurements.Measurement[] drills;
+
+		private int[,] maskTable;
+
+		private Messages.Message[] axes;
+
+		private Entries.CatalogEntry[] cmdEntries;
+
+		private int numDrillsForMask;
+
+		private string[] pageNames;
+
+		private Sampling.Sample[] sensors;
+
+		private string ipcAxisName;
+
+		private string ipcDrillName;
+
+		private string ipcCmdName;
+
+		private string ipcAlbatros;
+
+		private string ipcDoublesName;
+
+		private int simVersion;
+
+		private bool legacyMode;
+
+		private double scaleFactor;
+
+		private int widthLimit;
+
+		private int minimumPasses;
+
+		private int startIndex;
+
+		private int endIndex;
+
+		private int revision;
+
+		private long timeoutTicks;
+
+		private double tolerance;
+
+		private int retryCount;
+
+		private int offsetX;
+
+		private int offsetY;
+
+		private double gainA;
+
+		private double gainB;
+
+		private double gainC;
+
+		[System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
+		private static extern long WritePrivateProfileString(string section, string key, string value, string filePath);
+
+		[System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+		private static extern int GetPrivateProfileString(string section, string key, string defaultValue, System.Text.StringBuilder result, int size, string filePath);
+
+		[System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetPrivateProfileInt")]
+		private static extern long GetPrivateProfileInt(string section, string key, long defaultValue, string filePath);
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal SimulationSettings(ref string error)
+		{
+			// This is allocated before the try, so pageNames is non-null even when loading fails.
+			pageNames = new string[1000];
+			try
+			{
+				settingsLoaded = false;
+				ReadSettings();
+				if (!settingsLoaded)
+				{
+					f.MessageLog.jg("test");
+					error = "test";
+					return;
+				}
+				// Arrays are built only after a successful read, because their sizes come from
+				// drillCount and slotCount set in ReadSettings.
+				CreateArrays();
+			}
+			catch (System.Exception s)
+			{
+				// Any parse or format error in the INI values lands here. Fields read before the
+				// failure keep their values, and the rest stay at their defaults.
+				error = s.Message;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string[] GetPageNames()
+		{
+			return pageNames;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetPageNames(string[] o)
+		{
+			pageNames = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal Measurements.Measurement[] GetDrills()
+		{
+			return drills;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetDrills(Measurements.Measurement[] o)
+		{
+			drills = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal Timing.TickRecord[] GetMaskRows()
+		{
+			return maskRows;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetMaskRows(Timing.TickRecord[] o)
+		{
+			maskRows = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int[,] GetMaskTable()
+		{
+			return maskTable;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetMaskTable(int[,] o)
+		{
+			maskTable = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal Messages.Message[] GetAxes()
+		{
+			return axes;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetAxes(Messages.Message[] o)
+		{
+			axes = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal Entries.CatalogEntry[] GetCmdEntries()
+		{
+			return cmdEntries;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetCmdEntries(Entries.CatalogEntry[] o)
+		{
+			cmdEntries = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal Sampling.Sample[] GetSensors()
+		{
+			return sensors;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetSensors(Sampling.Sample[] o)
+		{
+			sensors = o;
+		}
+
+		internal int NumDrillsForMask
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return numDrillsForMask;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				numDrillsForMask = value;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetIniPath()
+		{
+			return iniPath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetIniPath(string o)
+		{
+			iniPath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetBinPath()
+		{
+			return binPath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetBinPath(string o)
+		{
+			binPath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetSystemPath()
+		{
+			return systemPath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetSystemPath(string o)
+		{
+			systemPath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetCadConfigPath()
+		{
+			return cadConfigPath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetCadConfigPath(string o)
+		{
+			cadConfigPath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetReportPath()
+		{
+			return reportPath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetReportPath(string o)
+		{
+			reportPath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetModulePath()
+		{
+			return modulePath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetModulePath(string o)
+		{
+			modulePath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetMaskFilePath()
+		{
+			return maskFilePath;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetMaskFilePath(string o)
+		{
+			maskFilePath = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetMaskIndexFile()
+		{
+			return maskIndexFile;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetMaskIndexFile(string o)
+		{
+			maskIndexFile = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal bool GetSettingsLoaded()
+		{
+			return settingsLoaded;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetSettingsLoaded(bool o)
+		{
+			settingsLoaded = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetDrillCount()
+		{
+			return drillCount;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetDrillCount(int o)
+		{
+			drillCount = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetSlotCount()
+		{
+			return slotCount;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetSlotCount(int o)
+		{
+			slotCount = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetSpareCount()
+		{
+			return spareCount;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetSpareCount(int o)
+		{
+			spareCount = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal string GetDefaultAxisName()
+		{
+			// This always returns the same fixed name and is independent of the INI.
+			return "axis";
+		}
+
+		internal string IPCAxisName
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ipcAxisName;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				ipcAxisName = value;
+			}
+		}
+
+		internal string IPCDrillName
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ipcDrillName;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				ipcDrillName = value;
+			}
+		}
+
+		internal string IPCCmdName
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ipcCmdName;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				ipcCmdName = value;
+			}
+		}
+
+		internal string IPCAlbatros
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ipcAlbatros;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				ipcAlbatros = value;
+			}
+		}
+
+		internal string IPCDoublesName
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return ipcDoublesName;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			set
+			{
+				ipcDoublesName = value;
+			}
+		}
+
+		internal int SimVersion
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return simVersion;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal bool GetLegacyMode()
+		{
+			return legacyMode;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal double GetScaleFactor()
+		{
+			return scaleFactor;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetScaleFactor(double o)
+		{
+			scaleFactor = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetWidthLimit()
+		{
+			return widthLimit;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetWidthLimit(int o)
+		{
+			widthLimit = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetMinimumPasses()
+		{
+			return minimumPasses;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetMinimumPasses(int o)
+		{
+			minimumPasses = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetStartIndex()
+		{
+			return startIndex;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetStartIndex(int o)
+		{
+			startIndex = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetEndIndex()
+		{
+			return endIndex;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetEndIndex(int o)
+		{
+			endIndex = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetRevision()
+		{
+			return revision;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetRevision(int o)
+		{
+			revision = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal double GetTolerance()
+		{
+			return tolerance;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetTolerance(double o)
+		{
+			tolerance = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal long GetTimeoutTicks()
+		{
+			return timeoutTicks;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetTimeoutTicks(long o)
+		{
+			timeoutTicks = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetRetryCount()
+		{
+			return retryCount;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetOffsetX()
+		{
+			return offsetX;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetOffsetX(int o)
+		{
+			offsetX = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal int GetOffsetY()
+		{
+			return offsetY;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetOffsetY(int o)
+		{
+			offsetY = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal double GetGainA()
+		{
+			return gainA;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetGainA(double o)
+		{
+			gainA = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal double GetGainB()
+		{
+			return gainB;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetGainB(double o)
+		{
+			gainB = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal double GetGainC()
+		{
+			return gainC;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		internal void SetGainC(double o)
+		{
+			gainC = o;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void CreateArrays()
+		{
+			// With a count of 0, drills is not allocated and stays null.
+			if (GetDrillCount() > 0)
+			{
+				this.drills = new Measurements.Measurement[this.drillCount];
+				for (int o = 0; o < GetDrillCount(); o++)
+				{
+					this.drills[o] = new Measurements.Measurement();
+				}
+			}
+			if (GetSlotCount() > 0)
+			{
+				this.maskRows = new Timing.TickRecord[this.slotCount];
+				for (int i = 0; i < GetSlotCount(); i++)
+				{
+					this.maskRows[i] = new Timing.TickRecord();
+				}
+				// The table has 160 columns per slot. Every cell starts at -1 rather than the
+				// array default of 0, so 0 stays a usable value.
+				this.maskTable = new int[this.slotCount, 160];
+				for (int i = 0; i < GetSlotCount(); i++)
+				{
+					for (int j = 0; j < 160; j++)
+					{
+						this.maskTable[i, j] = -1;
+					}
+				}
+			}
+			// There are always ten sensors, whatever the INI contains.
+			this.sensors = new Sampling.Sample[10];
+			for (int i = 0; i < 10; i++)
+			{
+				this.sensors[i] = new Sampling.Sample();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void ReadSettings()
+		{
+			// Every ReadIniString call below reads from iniPath, so it must be set first. If the
+			// file does not exist, GetPrivateProfileString quietly returns each default, so the
+			// whole method still runs on defaults and only the check at the end reports it.
+			this.iniPath = RalneVo.ClassLibraries.RalbeNia.GetDirSystem() + "probe.ini";
+			// int.Parse throws on a non-numeric value, and that aborts the whole load with the
+			// exception message.
+			this.simVersion = int.Parse(this.ReadIniString("System", "Version", "0"));
+			// Only the exact string "1" enables this mode. Values such as "true" or " 1" leave it
+			// off.
+			this.legacyMode = (this.ReadIniString("GUI", "USE_SEPARATE_APP_INFO", "0") == "1");
+
+			this.binPath = this.ReadIniString("Files", "PATH_NAME_NC", "plot.dxf");
+			this.ExpandPathVariables(ref this.binPath);
+			// The default is the field's current value, which is null on first construction. The
+			// API treats a null default as an empty string, so an absent key yields "".
+			this.systemPath = this.ReadIniString("Files", "PATH_NAME_NB", this.systemPath);
+			this.ExpandPathVariables(ref this.systemPath);
+			this.cadConfigPath = this.ReadIniString("Files", "PATH_NAME_CLP", this.cadConfigPath);
+			this.ExpandPathVariables(ref this.cadConfigPath);
+			// The default is binPath after expansion, so an absent key makes the report path equal
+			// the NC path.
+			this.reportPath = this.ReadIniString("Files", "PATH_NAME_MACHINING_INFO", this.binPath);
+			this.ExpandPathVariables(ref this.reportPath);
+			this.modulePath = this.ReadIniString("Files", "PATH_NAME_MACHINE", this.modulePath);
+			this.ExpandPathVariables(ref this.modulePath);
+
+			//number of systems
+			string Systems = this.ReadIniString("ProbeSystems", "Systems", "");
+			string[] Systems1;
+
+			// With an empty or absent value, axes stays null and drillCount stays 0, so
+			// CreateArrays later leaves drills null as well.
+			if (Systems != null && Systems.Length > 0)
+			{
+				// The format is "Body#Header;Body#Header;...". Every entry needs at least one '#'.
+				// Otherwise index 1 is out of range, the exception reaches the constructor's
+				// catch, and loading fails.
+				Systems1 = Systems.Split(new char[] { ';' });
+				axes = new Messages.Message[Systems1.Length];
+				// The drill count is tied to the number of probe systems, one Measurement per
+				// system.
+				drillCount = Systems1.Length;
+				for (int i = 0; i < Systems1.Length; i++)
+				{
+					string[] System1 = Systems1[i].Split(new char[] { '#' });
+					axes[i] = new Messages.Message();
+					axes[i].Body = System1[0];
+					axes[i].Header = System1[1];
+				}
+			}
+
+			//axes
+			Systems = this.ReadIniString("ProbeSystems", "AxNames", "");
+			// With an empty or absent value, cmdEntries stays null and slotCount stays 0, so no
+			// mask rows or mask table are created.
+			if (Systems != null && Systems.Length > 0)
+			{
+				// The format is "Name#Code[#Priority[#Note]]" separated by ';'. Name and Code are
+				// required, and a non-numeric Priority throws out of the whole load.
+				Systems1 = Systems.Split(new char[] { ';' });
+				cmdEntries = new Entries.CatalogEntry[Systems1.Length];
+
+				// slotCount is the first dimension of maskTable and the length of maskRows.
+				this.slotCount = Systems1.Length;
+				for (int i = 0; i < Systems1.Length; i++)
+				{
+					string[] System1 = Systems1[i].Split(new char[] { '#' });
+					cmdEntries[i] = new Entries.CatalogEntry();
+					cmdEntries[i].Code = System1[1];
+					cmdEntries[i].Name = System1[0];
+					// When the entry has no third field, Priority defaults to 1.
+					if (System1.Length > 2)
+						cmdEntries[i].Priority = int.Parse(System1[2]);
+					else
+						cmdEntries[i].Priority = 1;
+					// When the entry has no fourth field, Note defaults to "NCPROG".
+					if (System1.Length > 3)
+						cmdEntries[i].Note = System1[3];
+					else
+						cmdEntries[i].Note = "NCPROG";
+				}
+			}
+
+			//get number of drills
+			this.numDrillsForMask = int.Parse(this.ReadIniString("ProbeSystems", "NumDrillDia", "0"));
+			// The upper bound is capped at 32. A negative value is not clamped and passes through
+			// unchanged.
+			if (this.numDrillsForMask > 32)
+			{
+				this.numDrillsForMask = 32;
+			}
+			this.maskFilePath = this.ReadIniString("ProbeSystems", "DrillList", "");
+			this.maskIndexFile = this.ReadIniString("ProbeSystems", "AxList", "");
+
+			this.ipcAxisName = this.ReadIniString("ProbeSystems", "Axis", "SimVisionAxis");
+			this.ipcDrillName = this.ReadIniString("ProbeSystems", "Drill", "SimVisionDrill");
+			this.ipcCmdName = this.ReadIniString("ProbeSystems", "Cmd", "SimVisionCmd");
+			this.ipcAlbatros = this.ReadIniString("ProbeSystems", "Albatros", "SimVisionAlbatros");
+			this.ipcDoublesName = this.ReadIniString("ProbeSystems", "Doubles", "SimVisionDoubles");
+
+			this.scaleFactor = double.Parse(f.MessageLog.jh(this.ReadIniString("ProbeSystems", "TOOL_RADIUS", "1")));
+			this.widthLimit = int.Parse(this.ReadIniString("ProbeSystems", "OWN_SPINDLE", "1"));
+			this.minimumPasses = int.Parse(this.ReadIniString("ProbeSystems", "SPINDLE_NUMBER", "1"));
+			// minimumPasses is kept at least 1, so 0 or a negative value in the file becomes 1.
+			if (this.minimumPasses < 1)
+			{
+				this.minimumPasses = 1;
+			}
+			this.startIndex = int.Parse(this.ReadIniString("ProbeSystems", "FIRST_NC_LINE", "1"));
+			this.endIndex = int.Parse(this.ReadIniString("ProbeSystems", "LINE_DIFF", "1"));
+			this.revision = int.Parse(this.ReadIniString("ProbeSystems", "ADDITIONAL_TOOL_CREATION_MODE", "0"));
+			f.MessageLog.jg("Mode " + this.revision.ToString());
+			// This key is read as a long and parsed with long.Parse, so values beyond the int
+			// range are accepted.
+			this.timeoutTicks = long.Parse(this.ReadIniString("ProbeSystems", "FEEDRATE", "0"));
+			this.tolerance = double.Parse(f.MessageLog.jh(this.ReadIniString("ProbeSystems", "SLOW_MOVE", "100.0")));
+			this.retryCount = int.Parse(this.ReadIniString("ProbeSystems", "SLOW_TO_FEED", "0"));
+
+			this.offsetX = int.Parse(this.ReadIniString("System", "CLOSE_MACHINING_INFO_WINDOWS", "0"));
+			this.offsetY = int.Parse(this.ReadIniString("System", "HIDE_ON_ERROR", "0"));
+
+			// The angles are parsed with the current culture, so a decimal separator that differs
+			// from that culture makes the parse fail or misread the value.
+			this.gainA = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "A_ANGLE", "0"));
+			this.gainB = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "B_ANGLE", "0"));
+			this.gainC = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "C_ANGLE", "0"));
+			// The existence check comes after all reads, so a missing file still leaves every
+			// field filled with its default. Only settingsLoaded stays false, which makes the
+			// constructor skip CreateArrays and report an error.
+			if (!File.Exists(this.iniPath))
+			{
+				MessageBox.Show("ini file " + this.iniPath + " not found!");
+				return;
+			}
+			// This is the only place settingsLoaded becomes true. Any parse exception above skips
+			// it and goes to the constructor's catch instead.
+			this.settingsLoaded = true;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private string ReadIniString(string o, string s, string t)
+		{
+			// The buffer holds 511 characters including the terminator, so longer values come back
+			// truncated to 510 characters without any error.
+			System.Text.StringBuilder s2 = new System.Text.StringBuilder(511);
+			SimulationSettings.GetPrivateProfileString(o, s, t, s2, 511, this.iniPath);
+			return s2.ToString();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private string GetDirectoryName(string o)
+		{
+			// A relative path resolves against the current working directory. For a root path,
+			// Directory is null and the next line throws.
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(o);
+			string result = fileInfo.Directory.FullName;
+			return result;
+		}
+
+		/// <summary>
+		/// Replaces the ${id_...} placeholders with the matching directories. Text without
+		/// placeholders comes back lowercased and otherwise unchanged. A null argument throws, but
+		/// ReadIniString never returns null.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void ExpandPathVariables(ref string o)
+		{
+			// Each step lowercases the whole string before replacing. Placeholders therefore match
+			// in any case, but the result is always entirely lower case, including directories
+			// inserted by earlier steps. For example, "${ID_BIN}Plot.DXF" becomes the bin
+			// directory in lower case followed by "plot.dxf".
+			o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_bin}", RalneVo.ClassLibraries.RalbeNia.GetDirBin());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_system}", RalneVo.ClassLibraries.RalbeNia.GetDirSystem());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_apps}", RalneVo.ClassLibraries.RalbeNia.GetDirCadConfig());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_rpt}", RalneVo.ClassLibraries.RalbeNia.GetDirReport());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_common}", RalneVo.ClassLibraries.RalbeNia.GetDirModule(0));
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_soltavex_configuration}", RalneVo.ClassLibraries.RalbeNia.GetDirProduct());
+		}
+	}
+}
