@@ -115,7 +115,7 @@ namespace SimulationConfig
 				ReadSettings();
 				if (!settingsLoaded)
 				{
-					f.MessageLog.jg("test");
+					Support.MessageLog.WriteLog("test");
 					error = "test";
 					return;
 				}
@@ -738,7 +738,7 @@ namespace SimulationConfig
 			// Every ReadIniString call below reads from iniPath, so it must be set first. If the
 			// file does not exist, GetPrivateProfileString quietly returns each default, so the
 			// whole method still runs on defaults and only the check at the end reports it.
-			this.iniPath = RalneVo.ClassLibraries.RalbeNia.GetDirSystem() + "probe.ini";
+			this.iniPath = RalneVo.ClassLibraries.PrinefenIni.GetDirSystem() + "probe.ini";
 			// int.Parse throws on a non-numeric value, and that aborts the whole load with the
 			// exception message.
 			this.simVersion = int.Parse(this.ReadIniString("System", "Version", "0"));
@@ -835,7 +835,7 @@ namespace SimulationConfig
 			this.ipcAlbatros = this.ReadIniString("ProbeSystems", "Albatros", "SimVisionAlbatros");
 			this.ipcDoublesName = this.ReadIniString("ProbeSystems", "Doubles", "SimVisionDoubles");
 
-			this.scaleFactor = double.Parse(f.MessageLog.jh(this.ReadIniString("ProbeSystems", "TOOL_RADIUS", "1")));
+			this.scaleFactor = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "TOOL_RADIUS", "1")));
 			this.widthLimit = int.Parse(this.ReadIniString("ProbeSystems", "OWN_SPINDLE", "1"));
 			this.minimumPasses = int.Parse(this.ReadIniString("ProbeSystems", "SPINDLE_NUMBER", "1"));
 			// minimumPasses is kept at least 1, so 0 or a negative value in the file becomes 1.
@@ -846,11 +846,11 @@ namespace SimulationConfig
 			this.startIndex = int.Parse(this.ReadIniString("ProbeSystems", "FIRST_NC_LINE", "1"));
 			this.endIndex = int.Parse(this.ReadIniString("ProbeSystems", "LINE_DIFF", "1"));
 			this.revision = int.Parse(this.ReadIniString("ProbeSystems", "ADDITIONAL_TOOL_CREATION_MODE", "0"));
-			f.MessageLog.jg("Mode " + this.revision.ToString());
+			Support.MessageLog.WriteLog("Mode " + this.revision.ToString());
 			// This key is read as a long and parsed with long.Parse, so values beyond the int
 			// range are accepted.
 			this.timeoutTicks = long.Parse(this.ReadIniString("ProbeSystems", "FEEDRATE", "0"));
-			this.tolerance = double.Parse(f.MessageLog.jh(this.ReadIniString("ProbeSystems", "SLOW_MOVE", "100.0")));
+			this.tolerance = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "SLOW_MOVE", "100.0")));
 			this.retryCount = int.Parse(this.ReadIniString("ProbeSystems", "SLOW_TO_FEED", "0"));
 
 			this.offsetX = int.Parse(this.ReadIniString("System", "CLOSE_MACHINING_INFO_WINDOWS", "0"));
@@ -906,12 +906,12 @@ namespace SimulationConfig
 			// in any case, but the result is always entirely lower case, including directories
 			// inserted by earlier steps. For example, "${ID_BIN}Plot.DXF" becomes the bin
 			// directory in lower case followed by "plot.dxf".
-			o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_bin}", RalneVo.ClassLibraries.RalbeNia.GetDirBin());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_system}", RalneVo.ClassLibraries.RalbeNia.GetDirSystem());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_apps}", RalneVo.ClassLibraries.RalbeNia.GetDirCadConfig());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_rpt}", RalneVo.ClassLibraries.RalbeNia.GetDirReport());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_common}", RalneVo.ClassLibraries.RalbeNia.GetDirModule(0));
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_soltavex_configuration}", RalneVo.ClassLibraries.RalbeNia.GetDirProduct());
+			o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_bin}", RalneVo.ClassLibraries.PrinefenIni.GetDirBin());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_system}", RalneVo.ClassLibraries.PrinefenIni.GetDirSystem());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_apps}", RalneVo.ClassLibraries.PrinefenIni.GetDirCadConfig());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_rpt}", RalneVo.ClassLibraries.PrinefenIni.GetDirReport());
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_common}", RalneVo.ClassLibraries.PrinefenIni.GetDirModule(0));
+            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_soltavex_configuration}", RalneVo.ClassLibraries.PrinefenIni.GetDirProduct());
 		}
 	}
 }

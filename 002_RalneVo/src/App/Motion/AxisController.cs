@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Axddd;
+using ad;
 
 namespace App.Motion
 {

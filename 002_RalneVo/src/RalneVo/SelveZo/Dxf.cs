@@ -109,25 +109,24 @@ namespace RalneVo.SelveZo
 			aStandardColors[241] = Color.FromArgb(255, 127, 159);
 			for(int i=1; i<25; i++)
 			{
-				// These odd shades scale the pale tints at 11, 21 ... 241, yet they read index
-				// i*10. That gives them the same values as the even shades below them, e.g. 13
-				// equals 12.
+				// These odd shades scale the pale tints at 11, 21 ... 241, e.g. 13 is 11 times
+				// 0.8.
 				aStandardColors[i*10+3] =
-					Color.FromArgb((int)(aStandardColors[i*10].R*0.8), 
-					(int)(aStandardColors[i*10].G*0.8),
-					(int)(aStandardColors[i*10].B*0.8));
+					Color.FromArgb((int)(aStandardColors[i*10+1].R*0.8), 
+					(int)(aStandardColors[i*10+1].G*0.8),
+					(int)(aStandardColors[i*10+1].B*0.8));
 				aStandardColors[i*10+5] =
-					Color.FromArgb((int)(aStandardColors[i*10].R*0.6), 
-					(int)(aStandardColors[i*10].G*0.6),
-					(int)(aStandardColors[i*10].B*0.6));
+					Color.FromArgb((int)(aStandardColors[i*10+1].R*0.6), 
+					(int)(aStandardColors[i*10+1].G*0.6),
+					(int)(aStandardColors[i*10+1].B*0.6));
 				aStandardColors[i*10+7] =
-					Color.FromArgb((int)(aStandardColors[i*10].R*0.5), 
-					(int)(aStandardColors[i*10].G*0.5),
-					(int)(aStandardColors[i*10].B*0.5));
+					Color.FromArgb((int)(aStandardColors[i*10+1].R*0.5), 
+					(int)(aStandardColors[i*10+1].G*0.5),
+					(int)(aStandardColors[i*10+1].B*0.5));
 				aStandardColors[i*10+9] =
-					Color.FromArgb((int)(aStandardColors[i*10].R*0.3), 
-					(int)(aStandardColors[i*10].G*0.3),
-					(int)(aStandardColors[i*10].B*0.3));
+					Color.FromArgb((int)(aStandardColors[i*10+1].R*0.3), 
+					(int)(aStandardColors[i*10+1].G*0.3),
+					(int)(aStandardColors[i*10+1].B*0.3));
 			}
 			// The last six entries are a grey ramp from 51 to 255.
 			aStandardColors[250] =

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Tao.OpenGl;
 
-using RalneVo.PrinefenMath.v2;
+using RalneVo.PrinefenMath;
 using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Tao.OpenGl;
 
-using RalneVo.PrinefenMath.v2;
+using RalneVo.PrinefenMath;
+using Geometry;
 using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo
@@ -284,19 +285,19 @@ namespace RalneVo.SelveZo
     // plane (YZ, ZX, XY); together they form the cross product of two edges.
     float[,] m=new float[,]{{y1,z1,1},{y2,z2,1},{y3,z3,1}};
 
-    float X=MatrixMath.Determinant(m);
+    float X=MatrixMath.Determinant3x3(m);
 
     m[0,0]=z1;m[0,1]=x1;m[0,2]=1;
     m[1,0]=z2;m[1,1]=x2;m[1,2]=1;
     m[2,0]=z3;m[2,1]=x3;m[2,2]=1;
 
-    float Y=MatrixMath.Determinant(m);
+    float Y=MatrixMath.Determinant3x3(m);
 
     m[0,0]=x1;m[0,1]=y1;m[0,2]=1;
     m[1,0]=x2;m[1,1]=y2;m[1,2]=1;
     m[2,0]=x3;m[2,1]=y3;m[2,2]=1;
 
-    float Z=MatrixMath.Determinant(m);
+    float Z=MatrixMath.Determinant3x3(m);
 
     // Half the length of that cross product. For (0,0,0), (1,0,0), (0,1,0): X=0, Y=0, Z=1, so the
     // area is 0.5.

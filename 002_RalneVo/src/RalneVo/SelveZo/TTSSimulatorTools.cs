@@ -349,7 +349,7 @@ namespace RalneVo.SelveZo {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteExtrusionCylinderToTTSCsx(string csxFile, string materialName, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
-			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "ISO-8859-1"));
+			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
 
 			XmlElement xmlSimRoot = xmlDoc.CreateElement("Simulation");
 			xmlDoc.AppendChild(xmlSimRoot);
@@ -376,7 +376,7 @@ namespace RalneVo.SelveZo {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteCylinderCylinderToTTSCsx(string csxFile, string materialName, double cylinderHeight, double cylinderDiameter, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
-			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "ISO-8859-1"));
+			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
 
 			XmlElement xmlSimRoot = xmlDoc.CreateElement("Simulation");
 			xmlDoc.AppendChild(xmlSimRoot);
@@ -536,7 +536,7 @@ namespace RalneVo.SelveZo {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool WriteCylinderToTTSCsx(string csxFile, string materialName, double cylinderHeight, double cylinderDiameter) {
 			XmlDocument xmlDoc = new XmlDocument();
-			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "ISO-8859-1"));
+			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
 
 			XmlElement xmlSimulationRoot = xmlDoc.CreateElement("Simulation");
 			xmlDoc.AppendChild(xmlSimulationRoot);

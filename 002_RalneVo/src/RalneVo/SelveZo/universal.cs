@@ -2,6 +2,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using Tao.OpenGl;
+using RalneVo.PrinefenMath;
 namespace RalneVo.SelveZo
 {
 	#region Type Declarations
@@ -359,10 +360,10 @@ namespace RalneVo.SelveZo
 	}
 
 	/// <summary>
-	/// ArcMath is a utility class. It implements basic numeric helpers and the
+	/// SegmentCounter is a utility class. It implements basic numeric helpers and the
 	/// subdivision of arcs and circles into segments.
 	/// </summary>
-	public class ArcMath
+	public class SegmentCounter
 	{
 		#region protected fields
 
