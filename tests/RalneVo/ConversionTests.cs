@@ -1,7 +1,7 @@
 using RalneVo.SelveZo;
 using Xunit;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class ConversionTests
 	{

@@ -4,7 +4,7 @@ using System.IO;
 using RalneVo.SelveZo;
 using Xunit;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class DxfTests
 	{

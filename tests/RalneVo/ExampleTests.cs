@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml;
 using Xunit;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class ExampleTests
 	{

@@ -6,9 +6,9 @@ using System.Linq;
 using System.Xml;
 using RalneVo.SelveZo;
 using Xunit;
-using static Simul3D.Tests.RalneVo.ToolProfileTests;
+using static Simul3D.Tests.Library.ToolProfileTests;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class ExportTests : IDisposable
 	{

@@ -2,7 +2,7 @@ using System.Drawing;
 using RalneVo.SelveZo;
 using Xunit;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class GeometryTests
 	{

@@ -5,7 +5,7 @@ using System.Xml;
 using RalneVo.SelveZo;
 using Xunit;
 
-namespace Simul3D.Tests.RalneVo
+namespace Simul3D.Tests.Library
 {
 	public class ToolProfileTests
 	{
