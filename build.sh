@@ -6,7 +6,7 @@ dotnet build tests/Simul3D.Tests.csproj
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=tests/bin/tests.log
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Simul3D.Tests.dll -parallel none | tee "$log"
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Simul3D.Tests.dll -parallel none -noshadow | tee "$log"
 status=${PIPESTATUS[0]}
 set -e
 # The runner's summary, as one plain line: N passed, N failed, N skipped.
