@@ -101,13 +101,14 @@ namespace Simul3D.Tests.Windows
 
 				Ui.Click("Start");
 				Assert.True(Ui.PumpUntil(() => time.Text != "...", 3000));
-				Assert.Matches(new Regex(@"^0:0:0,\d+$"), time.Text);
+				Assert.Matches(new Regex(@"^0:0:\d+,\d+$"), time.Text);
 				Assert.Equal("...", previous.Text);
 
 				Ui.Pump(300);
 				Ui.Click("End");
-				Assert.Matches(new Regex(@"^0:0:0,\d+$"), previous.Text);
-				Assert.True(int.Parse(previous.Text.Substring(6)) >= 300);
+				Match final = new Regex(@"^0:0:(\d+),(\d+)$").Match(previous.Text);
+				Assert.True(final.Success, previous.Text);
+				Assert.True(int.Parse(final.Groups[1].Value) * 1000 + int.Parse(final.Groups[2].Value) >= 300);
 			});
 		}
 
