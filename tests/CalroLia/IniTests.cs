@@ -25,11 +25,6 @@ namespace Simul3D.Tests.Windows
 				File.Delete(file);
 		}
 
-		private static double[] View(Form main)
-		{
-			return Ui.Field<double[]>(Ui.SimulatorOf(main), "view");
-		}
-
 		[Fact]
 		public void CameraSettings_AreReadFromTheSettingsFile()
 		{
@@ -43,7 +38,7 @@ namespace Simul3D.Tests.Windows
 
 				Ui.Click("Graphical Viewer Settings");
 				Ui.Click("Default View");
-				Assert.Equal(new double[] { 45, 10, 0, 0, 0, 0 }, View(main));
+				Assert.Equal(new double[] { 45, 10, 0, 0, 0, 0 }, Ui.ViewOf(main));
 				Ui.Click("Simulation Settings");
 				Ui.Click("Load Tools");
 				Assert.True(Ui.Field<bool>(Ui.SimulatorOf(main), "outfitFromCsv"));

@@ -19,11 +19,6 @@ namespace Simul3D.Tests.Windows
 			File.Delete(world);
 		}
 
-		private static double[] View(Form main)
-		{
-			return Ui.Field<double[]>(Ui.SimulatorOf(main), "view");
-		}
-
 		[Fact]
 		public void Opening_CopiesTheSimulatorSettingsAndSyncsTheButtonsOnceTheSplashCloses()
 		{
@@ -42,10 +37,10 @@ namespace Simul3D.Tests.Windows
 				Assert.True(Ui.PumpUntil(() => progress.Value == 20, 3000));
 				Ui.Click("Graphical Viewer Settings");
 				Ui.Click("Up");
-				Assert.Equal(new double[] { 90, 0, 0, 0, 0, 0 }, View(main));
+				Assert.Equal(new double[] { 90, 0, 0, 0, 0, 0 }, Ui.ViewOf(main));
 				Assert.True(Ui.PumpUntil(() => progress.IsDisposed, 10000));
 
-				Assert.Equal(new double[6], View(main));
+				Assert.Equal(new double[6], Ui.ViewOf(main));
 				Ui.Click("Simulation Settings");
 				Assert.True(Ui.Checked("1X speed"));
 				// The simulator starts at resolution 0, which is not a button: it is set to medium.
@@ -178,7 +173,7 @@ namespace Simul3D.Tests.Windows
 				for (int i = 0; i < buttons.Length; i++)
 				{
 					Ui.Click(buttons[i]);
-					Assert.Equal(new double[] { angles[i][0], angles[i][1], angles[i][2], 0, 0, 0 }, View(main));
+					Assert.Equal(new double[] { angles[i][0], angles[i][1], angles[i][2], 0, 0, 0 }, Ui.ViewOf(main));
 				}
 				Assert.Equal(new[] { 90, 0, 0 }, settings.ViewRotationalMatrix_Up);
 				Assert.Equal(new[] { 0, 0, 270 }, settings.ViewRotationalMatrix_Right);
@@ -205,7 +200,7 @@ namespace Simul3D.Tests.Windows
 				});
 				Assert.Equal(Module, Simulator.ModuleNumber);
 				Assert.Equal(new[] { "Spindle", "Table" }, simulator.ObjectList);
-				Assert.Equal(new double[6], View(main));
+				Assert.Equal(new double[6], Ui.ViewOf(main));
 
 				Ui.Click("Backstage");
 				Ui.Click("Close 3D world");

@@ -69,6 +69,14 @@ namespace Simul3D.Tests.Windows
 			return main.Controls.OfType<Simulator>().Single();
 		}
 
+		/// <summary>
+		/// The camera rotation and translation last passed to the simulator.
+		/// </summary>
+		internal static double[] ViewOf(Form main)
+		{
+			return Field<double[]>(SimulatorOf(main), "view");
+		}
+
 		internal static string WriteWorld(short module, string text)
 		{
 			string file = PrinefenIni.GetDirModule(module) + "World.txt";
