@@ -173,6 +173,30 @@ namespace Simul3D.Tests.Windows
 			return message;
 		}
 
+		/// <summary>
+		/// Runs body on a UI thread, closes each message box that it shows and returns their texts.
+		/// </summary>
+		internal static List<string> Messages(Action body)
+		{
+			List<string> texts = new List<string>();
+			Run(() =>
+			{
+				System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 50 };
+				watch.Tick += delegate
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+					{
+						texts.Add(Field<string>(box, "msgbox_text"));
+						box.Close();
+					}
+				};
+				watch.Start();
+				body();
+				watch.Dispose();
+			});
+			return texts;
+		}
+
 		internal static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, Private).GetValue(owner);

@@ -1,7 +1,10 @@
 using System.Collections;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using RalneVo.SelveZo;
+using Simul3D.Tests.Windows;
 using Xunit;
 
 namespace Simul3D.Tests.Library
@@ -16,7 +19,7 @@ namespace Simul3D.Tests.Library
 			"  0\nCIRCLE\n 62\n5\n 10\n0\n 20\n0\n 30\n0\n 40\n2\n" +
 			"  0\nPOLYLINE\n 62\n13\n 66\n1\n  0\nVERTEX\n 10\n0\n 20\n0\n 30\n0\n  0\nVERTEX\n 10\n3\n 20\n0\n 30\n0\n  0\nVERTEX\n 10\n3\n 20\n4\n 30\n0\n  0\nSEQEND\n" +
 			"  0\n3DFACE\n 10\n0\n 20\n0\n 30\n0\n 11\n1\n 21\n0\n 31\n0\n 12\n0\n 22\n1\n 32\n0\n 13\n0\n 23\n1\n 33\n0\n" +
-			"  0\n3DFACE\n 10\n0\n 20\n0\n 30\n0\n 11\n2\n 21\n0\n 31\n0\n 12\n2\n 22\n2\n 32\n0\n 13\n0\n 23\n2\n 33\n0\n" +
+			"  0\n3DFACE\n 62\n256\n 10\n0\n 20\n0\n 30\n0\n 11\n2\n 21\n0\n 31\n0\n 12\n2\n 22\n2\n 32\n0\n 13\n0\n 23\n2\n 33\n0\n" +
 			"  0\nENDSEC\n  0\nEOF\n";
 
 		[Fact]
@@ -28,7 +31,13 @@ namespace Simul3D.Tests.Library
 			Dxf dxf = new Dxf("");
 			try
 			{
-				Assert.True(dxf.ReadDXF(file, objects));
+				// A DXF file writes a decimal point whatever the culture, here one with a decimal
+				// comma; a file it can't read shows a message box.
+				Assert.Empty(Ui.Messages(() =>
+				{
+					Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+					Assert.True(dxf.ReadDXF(file, objects));
+				}));
 			}
 			finally
 			{
@@ -53,7 +62,10 @@ namespace Simul3D.Tests.Library
 			Assert.Equal(dxf.GetStandardColor(13), polyline.Color);
 			// A face whose fourth corner repeats the third is a triangle.
 			Assert.Equal(0.5f, Assert.IsType<OGLTriangle>(objects[5]).Area);
-			Assert.Equal(4f, Assert.IsType<OGLQuad>(objects[6]).Area);
+			OGLQuad quad = Assert.IsType<OGLQuad>(objects[6]);
+			Assert.Equal(4f, quad.Area);
+			// Colour 256, by layer, takes the default colour 7 too.
+			Assert.Equal(Color.FromArgb(255, 255, 255), quad.Color);
 		}
 
 		[Fact]

@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using RalneVo.SelveZo;
 using Xunit;
 
@@ -49,6 +51,12 @@ namespace Simul3D.Tests.Library
 			circle.UpdateRefinement(0);
 			Assert.Equal(21, circle.Vertices.GetLength(0));
 			Near(new float[] { -10, 0, -1 }, new float[] { circle.Vertices[0, 0], circle.Vertices[0, 1], circle.Vertices[0, 2] });
+
+			// A transformation applied to an arc with no extrusion moves it on the next refinement.
+			OGLArc flat = new OGLArc(0, 0, 0, 10, 0, 90, new double[] { 0, 0, 0 }, Color.Red);
+			flat.ApplyTransform(new Transformation(0, 0, 0, 0, 0, 5));
+			flat.UpdateRefinement(0);
+			Near(new float[] { 10, 0, 5 }, new float[] { flat.Vertices[0, 0], flat.Vertices[0, 1], flat.Vertices[0, 2] });
 		}
 
 		[Fact]
@@ -90,6 +98,15 @@ namespace Simul3D.Tests.Library
 			polyline.AddVertex(new float[] { 0, 0, 0 });
 			Assert.Equal(12f, polyline.Length);
 			Assert.True(polyline.Closed);
+
+			// A duplicate and a serialized copy keep the length and the vertex count.
+			OGLPolyline copy = (OGLPolyline)polyline.Duplicate();
+			Assert.Equal(12f, copy.Length);
+			Assert.True(copy.Closed);
+			MemoryStream stream = new MemoryStream();
+			new BinaryFormatter().Serialize(stream, polyline);
+			stream.Position = 0;
+			Assert.True(((OGLPolyline)new BinaryFormatter().Deserialize(stream)).Closed);
 		}
 
 		[Fact]
@@ -118,6 +135,13 @@ namespace Simul3D.Tests.Library
 			Transformation t = new Transformation(0, 0, 90, 5, 0, 0);
 			Near(new float[] { 5, 1, 0 }, Applied(t, 1, 0, 0));
 			Near(new float[] { 5, -1, 0 }, Applied(t, 1, 0, 0, true));
+			// The rotation alone turns the same way as Apply, its inverse the other way.
+			float x = 1, y = 0, z = 0;
+			t.ApplyRot(ref x, ref y, ref z);
+			Near(new float[] { 0, 1, 0 }, new float[] { x, y, z });
+			t.ApplyRotInv(ref x, ref y, ref z);
+			t.ApplyRotInv(ref x, ref y, ref z);
+			Near(new float[] { 0, -1, 0 }, new float[] { x, y, z });
 
 			Transformation copy = t.Duplicate();
 			copy.Add(new Transformation(0, 0, 90, 0, 1, 0));

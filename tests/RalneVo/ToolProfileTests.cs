@@ -62,6 +62,12 @@ namespace Simul3D.Tests.Library
 			profile.SortEntities();
 
 			Assert.Equal(new object[] { high, middle, low }, profile.Entities.ToArray());
+
+			// Of two entities with the same top, the one that reaches less far down comes first.
+			OGLLine shorter = Line(4, 30, 4, 25), longer = Line(5, 30, 5, 20);
+			profile = Profile(shorter, longer);
+			profile.SortEntities();
+			Assert.Equal(new object[] { shorter, longer }, profile.Entities.ToArray());
 		}
 
 		[Fact]
@@ -107,8 +113,15 @@ namespace Simul3D.Tests.Library
 		public void Clone_CopiesTheEntities()
 		{
 			ToolProfile profile = Profile(Line(4, 25, 1, 5));
+			profile.Extrusion = true;
+			profile.Height = 25;
+			profile.Width = 8;
+			profile.WidthY = 6;
+			profile.StartX = 4;
+			profile.StartY = 1;
 
 			ToolProfile copy = profile.Clone();
+			Assert.Equal(new object[] { true, 25d, 8d, 6d, 4d, 1d }, new object[] { copy.Extrusion, copy.Height, copy.Width, copy.WidthY, copy.StartX, copy.StartY });
 			copy.MoveToOrigin();
 
 			Assert.Equal(new float[] { 4, 25, 1, 5 }, Ends(profile.Entities[0]));

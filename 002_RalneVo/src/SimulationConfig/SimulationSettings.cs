@@ -769,10 +769,10 @@ namespace SimulationConfig
 			// CreateArrays later leaves drills null as well.
 			if (Systems != null && Systems.Length > 0)
 			{
-				// The format is "Body#Header;Body#Header;...". Every entry needs at least one '#'.
-				// Otherwise index 1 is out of range, the exception reaches the constructor's
-				// catch, and loading fails.
-				Systems1 = Systems.Split(new char[] { ';' });
+				// The format is "Body#Header;Body#Header;...", empty entries are skipped. Every
+				// entry needs at least one '#'. Otherwise index 1 is out of range, the exception
+				// reaches the constructor's catch, and loading fails.
+				Systems1 = Systems.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 				axes = new Messages.Message[Systems1.Length];
 				// The drill count is tied to the number of probe systems, one Measurement per
 				// system.
@@ -792,9 +792,9 @@ namespace SimulationConfig
 			// mask rows or mask table are created.
 			if (Systems != null && Systems.Length > 0)
 			{
-				// The format is "Name#Code[#Priority[#Note]]" separated by ';'. Name and Code are
-				// required, and a non-numeric Priority throws out of the whole load.
-				Systems1 = Systems.Split(new char[] { ';' });
+				// The format is "Name#Code[#Priority[#Note]]" separated by ';', empty entries are
+				// skipped. A non-numeric Priority throws out of the whole load.
+				Systems1 = Systems.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 				cmdEntries = new Entries.CatalogEntry[Systems1.Length];
 
 				// slotCount is the first dimension of maskTable and the length of maskRows.
@@ -803,7 +803,9 @@ namespace SimulationConfig
 				{
 					string[] System1 = Systems1[i].Split(new char[] { '#' });
 					cmdEntries[i] = new Entries.CatalogEntry();
-					cmdEntries[i].Code = System1[1];
+					// When the entry has no second field, Code is left unset.
+					if (System1.Length > 1)
+						cmdEntries[i].Code = System1[1];
 					cmdEntries[i].Name = System1[0];
 					// When the entry has no third field, Priority defaults to 1.
 					if (System1.Length > 2)
@@ -856,11 +858,9 @@ namespace SimulationConfig
 			this.offsetX = int.Parse(this.ReadIniString("System", "CLOSE_MACHINING_INFO_WINDOWS", "0"));
 			this.offsetY = int.Parse(this.ReadIniString("System", "HIDE_ON_ERROR", "0"));
 
-			// The angles are parsed with the current culture, so a decimal separator that differs
-			// from that culture makes the parse fail or misread the value.
-			this.gainA = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "A_ANGLE", "0"));
-			this.gainB = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "B_ANGLE", "0"));
-			this.gainC = double.Parse(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "C_ANGLE", "0"));
+			this.gainA = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "A_ANGLE", "0")));
+			this.gainB = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "B_ANGLE", "0")));
+			this.gainC = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "C_ANGLE", "0")));
 			// The existence check comes after all reads, so a missing file still leaves every
 			// field filled with its default. Only settingsLoaded stays false, which makes the
 			// constructor skip CreateArrays and report an error.

@@ -84,15 +84,14 @@ namespace XmlPatching
 			{
 				foreach (XmlNode node1 in root)
 				{
-					// A matching element's first child is edited as its text, and break then ends
-					// the loop over this level, so later siblings at this level and their subtrees
-					// are skipped.
+					// A matching element's first child is edited as its text, and the walk goes on
+					// with its later siblings.
 					if (node1.Name == ad.ResourceStrings.vr(140))
 					{
-						// Throws if the matching element has no child, since FirstChild is then
-						// null; this line is outside the try below.
-						node1.FirstChild.Value = node1.FirstChild.Value.Replace(search, replace);
-						break;
+						// An empty matching element has no text to edit.
+						if (node1.FirstChild != null)
+							node1.FirstChild.Value = node1.FirstChild.Value.Replace(search, replace);
+						continue;
 					}
 					// Text and comment nodes have null Attributes, so Count throws here; the empty
 					// catch swallows that and the walk goes on into the node's children.
@@ -121,8 +120,9 @@ namespace XmlPatching
 					{
 						if (node2.Name == ad.ResourceStrings.vr(140))
 						{
-							node2.FirstChild.Value = node2.FirstChild.Value.Replace(search, replace);
-							break;
+							if (node2.FirstChild != null)
+								node2.FirstChild.Value = node2.FirstChild.Value.Replace(search, replace);
+							continue;
 						}
 						try
 						{
@@ -147,8 +147,9 @@ namespace XmlPatching
 						{
 							if (node3.Name == ad.ResourceStrings.vr(140))
 							{
-								node3.FirstChild.Value = node3.FirstChild.Value.Replace(search, replace);
-								break;
+								if (node3.FirstChild != null)
+									node3.FirstChild.Value = node3.FirstChild.Value.Replace(search, replace);
+								continue;
 							}
 							try
 							{
@@ -173,8 +174,9 @@ namespace XmlPatching
 							{
 								if (node4.Name == ad.ResourceStrings.vr(140))
 								{
-									node4.FirstChild.Value = node4.FirstChild.Value.Replace(search, replace);
-									break;
+									if (node4.FirstChild != null)
+										node4.FirstChild.Value = node4.FirstChild.Value.Replace(search, replace);
+									continue;
 								}
 								try
 								{
@@ -199,8 +201,9 @@ namespace XmlPatching
 								{
 									if (node5.Name == ad.ResourceStrings.vr(140))
 									{
-										node5.FirstChild.Value = node5.FirstChild.Value.Replace(search, replace);
-										break;
+										if (node5.FirstChild != null)
+											node5.FirstChild.Value = node5.FirstChild.Value.Replace(search, replace);
+										continue;
 									}
 									try
 									{
@@ -225,8 +228,9 @@ namespace XmlPatching
 									{
 										if (node6.Name == ad.ResourceStrings.vr(140))
 										{
-											node6.FirstChild.Value = node6.FirstChild.Value.Replace(search, replace);
-											break;
+											if (node6.FirstChild != null)
+												node6.FirstChild.Value = node6.FirstChild.Value.Replace(search, replace);
+											continue;
 										}
 										try
 										{

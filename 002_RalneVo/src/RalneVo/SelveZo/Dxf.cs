@@ -273,7 +273,7 @@ namespace RalneVo.SelveZo
 		public string ReadPOINT(TextReader szRead, ArrayList objects)
 		{
 			string szReadStr;
-			// Colour 7 is the default when no 62 code is given. A 62 value outside 0..255 makes
+			// Colour 7 is the default when no 62 code is given. A 62 value outside 0..256 makes
 			// GetStandardColor throw.
 			int nColor = 7; // default
 			float fCoordX = 0;
@@ -295,18 +295,17 @@ namespace RalneVo.SelveZo
 					switch(sTrim)
 					{
 						case "62" :
-							// Convert uses the current culture. Where the culture uses a decimal
-							// comma, coordinates like 1.5 may fail to parse or be read wrongly.
+							// Coordinates are read with a decimal point, whatever the culture.
 							nColor = Convert.ToInt32(szRead.ReadLine().Trim());
 							break;
 						case "10":
-							fCoordX = Convert.ToSingle(szRead.ReadLine().Trim());
+							fCoordX = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						case "20":
-							fCoordY = Convert.ToSingle(szRead.ReadLine().Trim());
+							fCoordY = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						case "30":
-							fCoordZ = Convert.ToSingle(szRead.ReadLine().Trim());
+							fCoordZ = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						default:
 							szRead.ReadLine();
@@ -342,22 +341,22 @@ namespace RalneVo.SelveZo
 							nColor = Convert.ToInt32(szRead.ReadLine());
 							break;
 						case "10":
-							fCoordV[0] = Convert.ToSingle(szRead.ReadLine());
+							fCoordV[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "20":
-							fCoordV[1] = Convert.ToSingle(szRead.ReadLine());
+							fCoordV[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "30":
-							fCoordV[2] = Convert.ToSingle(szRead.ReadLine());
+							fCoordV[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "11":
-							fCoordN[0] = Convert.ToSingle(szRead.ReadLine());
+							fCoordN[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "21":
-							fCoordN[1] = Convert.ToSingle(szRead.ReadLine());
+							fCoordN[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "31":
-							fCoordN[2] = Convert.ToSingle(szRead.ReadLine());
+							fCoordN[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						default:
 							szRead.ReadLine();
@@ -397,33 +396,33 @@ namespace RalneVo.SelveZo
 							nColor = Convert.ToInt32(szRead.ReadLine());
 							break;
 						case "10":
-							fCenter[0] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "20":
-							fCenter[1] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "30":
-							fCenter[2] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "40":
-							fRadius = Convert.ToSingle(szRead.ReadLine());
+							fRadius = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "50":
 							// Angles are passed on exactly as read from the file, with no unit
 							// conversion.
-							fStartAngle = Convert.ToSingle(szRead.ReadLine());
+							fStartAngle = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "51":
-							fEndAngle = Convert.ToSingle(szRead.ReadLine());
+							fEndAngle = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "210":
-							dNormal[0] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[0] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						case "220":
-							dNormal[1] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[1] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						case "230":
-							dNormal[2] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[2] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						default:
 							szRead.ReadLine();
@@ -460,25 +459,25 @@ namespace RalneVo.SelveZo
 							nColor = Convert.ToInt32(szRead.ReadLine());
 							break;
 						case "10":
-							fCenter[0] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "20":
-							fCenter[1] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "30":
-							fCenter[2] = Convert.ToSingle(szRead.ReadLine());
+							fCenter[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "40":
-							fRadius = Convert.ToSingle(szRead.ReadLine());
+							fRadius = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "210":
-							dNormal[0] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[0] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						case "220":
-							dNormal[1] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[1] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						case "230":
-							dNormal[2] = Convert.ToDouble(szRead.ReadLine());
+							dNormal[2] = Conversion.StringToDouble(szRead.ReadLine());
 							break;
 						default:
 							szRead.ReadLine();
@@ -527,40 +526,40 @@ namespace RalneVo.SelveZo
 							nColor = Convert.ToInt32(szRead.ReadLine());
 							break;
 						case "10":
-							fVertex1[0] = Convert.ToSingle(szRead.ReadLine());
+							fVertex1[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "20":
-							fVertex1[1] = Convert.ToSingle(szRead.ReadLine());
+							fVertex1[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "30":
-							fVertex1[2] = Convert.ToSingle(szRead.ReadLine());
+							fVertex1[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "11":
-							fVertex2[0] = Convert.ToSingle(szRead.ReadLine());
+							fVertex2[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "21":
-							fVertex2[1] = Convert.ToSingle(szRead.ReadLine());
+							fVertex2[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "31":
-							fVertex2[2] = Convert.ToSingle(szRead.ReadLine());
+							fVertex2[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "12":
-							fVertex3[0] = Convert.ToSingle(szRead.ReadLine());
+							fVertex3[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "22":
-							fVertex3[1] = Convert.ToSingle(szRead.ReadLine());
+							fVertex3[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "32":
-							fVertex3[2] = Convert.ToSingle(szRead.ReadLine());
+							fVertex3[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "13":
-							fVertex4[0] = Convert.ToSingle(szRead.ReadLine());
+							fVertex4[0] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "23":
-							fVertex4[1] = Convert.ToSingle(szRead.ReadLine());
+							fVertex4[1] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						case "33":
-							fVertex4[2] = Convert.ToSingle(szRead.ReadLine());
+							fVertex4[2] = Conversion.StringToFloat(szRead.ReadLine());
 							break;
 						default:
 							szRead.ReadLine();
@@ -640,13 +639,13 @@ namespace RalneVo.SelveZo
 					switch(sTrim)
 					{
 						case "10":
-							fVertex[0] = Convert.ToSingle(szRead.ReadLine().Trim());
+							fVertex[0] = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						case "20":
-							fVertex[1] = Convert.ToSingle(szRead.ReadLine().Trim());
+							fVertex[1] = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						case "30":
-							fVertex[2] = Convert.ToSingle(szRead.ReadLine().Trim());
+							fVertex[2] = Conversion.StringToFloat(szRead.ReadLine().Trim());
 							break;
 						default:
 							szRead.ReadLine();
@@ -656,9 +655,12 @@ namespace RalneVo.SelveZo
 			}
 		}
 
+		/// <summary>
+		/// 256 is "by layer"; no layer colours are read, so it takes the default colour 7.
+		/// </summary>
 		public Color GetStandardColor(int nPos)
 		{
-			return aStandardColors[nPos];
+			return aStandardColors[nPos == 256 ? 7 : nPos];
 		}
 		
 		/// <summary>

@@ -227,12 +227,15 @@ namespace RalneVo.SelveZo
 		}
 		
 		/// <summary>
-		/// Only adds to Transform; the vertices move on the next UpdateRefinement. Throws when
-		/// Transform is null.
+		/// Only adds to Transform, or takes a copy of transformation when there is none yet; the
+		/// vertices move on the next UpdateRefinement.
 		/// </summary>
 		public override void ApplyTransform(Transformation transformation)
 		{
-			this.Transform.Add(transformation);
+			if(this.Transform == null)
+				this.Transform= transformation.Duplicate();
+			else
+				this.Transform.Add(transformation);
 		}
 
 		/// <summary>

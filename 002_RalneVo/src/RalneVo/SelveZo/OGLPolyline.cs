@@ -152,10 +152,10 @@ namespace RalneVo.SelveZo
     public override OGLEntity Duplicate()
     {
       OGLPolyline newEntity=new OGLPolyline(this.nv,this.color);
-      // The length is not copied and stays at zero in the duplicate, and nComputedVertices
-      // restarts at 0.
       newEntity.vertices=(float[,])vertices.Clone();
       newEntity.vertices2D=(float[,])vertices2D.Clone();
+      newEntity.length=length;
+      newEntity.nComputedVertices=nComputedVertices;
       return newEntity;
     }
 
@@ -164,10 +164,6 @@ namespace RalneVo.SelveZo
     // So we have to store the number of actual computed vertices.
     private int  nv;
     private float length;
-    /// <summary>
-    /// Not serialized, so after deserialization it is 0, Closed reports false and AddVertex writes
-    /// from the first slot again.
-    /// </summary>
-    [NonSerialized]  private  int nComputedVertices;    
+    private  int nComputedVertices;    
   }
 }

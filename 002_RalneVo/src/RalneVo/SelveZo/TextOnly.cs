@@ -71,7 +71,7 @@ namespace RalneVo.SelveZo
 	
 		public void Draw(int h, int v, float windowHeight)
 		{
-			Gl.glRasterPos2f(xPos*windowHeight + h, yPos*windowHeight + v);
+			Gl.glRasterPos2f(xPos + h, yPos + v);
 			// Each character code is added to 1000 to pick a display list, so glyph lists must
 			// already exist from 1000 upward.
 			Gl.glListBase(1000);

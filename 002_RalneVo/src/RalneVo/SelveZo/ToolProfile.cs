@@ -127,15 +127,15 @@ namespace RalneVo.SelveZo
 					CalculateMinMax ((OGLEntity) profile [i], ref minX, ref minY);
 					CalculateMinMax ((OGLEntity) profile [j], ref minX2, ref minY2);
 
-					// The entity whose first returned value is larger moves toward the front. On a
-					// tie, the separate test below decides whether to swap.
+					// The entity whose first returned value, its top, is larger moves toward the
+					// front. On a tie, the one whose bottom is higher goes first.
 					if (minX < minX2)
 					{
 						tmpObj =  profile [i];
 						profile [i] = profile [j];
 						profile [j] = tmpObj;
 					}
-					else if (minX == minX2 && minY != minX)
+					else if (minX == minX2 && minY < minY2)
 					{
 						tmpObj =  profile [i];
 						profile [i] = profile [j];
@@ -295,6 +295,12 @@ namespace RalneVo.SelveZo
 			ToolProfile tool;
 
 			tool = new ToolProfile (profileNumber, color);
+			tool.extrusion = extrusion;
+			tool.height = height;
+			tool.width = width;
+			tool.widthY = widthY;
+			tool.startX = startX;
+			tool.startY = startY;
 
 			// Each entity is duplicated rather than shared, so moving or trimming the copy does
 			// not touch this profile's entity list.

@@ -189,11 +189,11 @@ namespace RalneVo.SelveZo
 			float[] ingr = new float[]{ x, y, z};
 			float[] temp = new float[3] { 0f, 0f, 0f };
 
-			// temp[i] is the sum of ingr[j]·rot[j,i], the transpose of rot times the vector. With
-			// the angleZ 90 matrix, (1,0,0) becomes (0,-1,0).
+			// temp[i] is the sum of rot[i,j]·ingr[j], the same rotation Apply performs. With the
+			// angleZ 90 matrix, (1,0,0) becomes (0,1,0).
 			for( byte i = 0; i < 3; i++)
 				for( byte j = 0; j < 3; j++)
-					temp[i] += (float) (ingr[j] * rot[j, i]);
+					temp[i] += (float) (ingr[j] * rot[i, j]);
 
 			x = temp[0];
 			y = temp[1];
@@ -216,11 +216,11 @@ namespace RalneVo.SelveZo
 			float[] ingr = new float[]{ x, y, z};
 			float[] temp = new float[3] { 0f, 0f, 0f };
 
-			// temp[i] is the sum of rot[i,j]·ingr[j], the same rotation Apply performs. With the
-			// angleZ 90 matrix, (1,0,0) becomes (0,1,0).
+			// temp[i] is the sum of ingr[j]·rot[j,i], the transpose of rot times the vector. With
+			// the angleZ 90 matrix, (1,0,0) becomes (0,-1,0).
 			for( byte i = 0; i < 3; i++)
 				for( byte j = 0; j < 3; j++)
-					temp[i] += (float) (ingr[j] * rot[i, j]);
+					temp[i] += (float) (ingr[j] * rot[j, i]);
 
 			x = temp[0];
 			y = temp[1];
