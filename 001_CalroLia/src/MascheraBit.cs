@@ -62,7 +62,7 @@ _mascheraBit = mask;
 // Only positions that exist in the current mask are tested, so higher bits of mask are dropped.
 // With a length of 8, only bits 0 to 7 count.
 ResetMask(); int Num = _mascheraBit.Length;
-for (var j = 0; j < Num; j++) { if ((mask & Pow2(j)) > 0) { SetBit(j); } }
+for (var j = 0; j < Num; j++) { if ((mask & Pow2(j)) != 0) { SetBit(j); } }
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public int NumBitAlti()
 {

@@ -33,10 +33,10 @@ else{MessageBox.Show(ResourceGroup.ResourceIds.GetString(10288));throw new Objec
 // value switches on every module.
 var mktKey = PrinefenIni.GetIniStringInSection(ResourceGroup.ResourceIds.GetString(10348),ResourceGroup.ResourceIds.GetString(10364),ResourceGroup.ResourceIds.GetString(528));
 var maschera = new MascheraBit();maschera.InitializeMask(32);
-if(mktKey == ResourceGroup.ResourceIds.GetString(10388)){maschera.PreSetMaskBitBySingle((int)Math.Pow(2, 32) - 1);}
+if(mktKey == ResourceGroup.ResourceIds.GetString(10388)){maschera.PreSetMaskBitBySingle((int)(uint)(Math.Pow(2, 32) - 1));}
 else
-{short newValue;if (!short.TryParse(mktKey, out newValue)){MessageBox.Show(ResourceGroup.ResourceIds.GetString(10394));}
-maschera.PreSetMaskBitBySingle(newValue);
+{long newValue;if (!long.TryParse(mktKey, out newValue)){MessageBox.Show(ResourceGroup.ResourceIds.GetString(10394));}
+maschera.PreSetMaskBitBySingle((int)newValue);
 }
 Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
 {bool newFind = false;for (short i = 0; i<32; i++){if (maschera.GetStatoBit(i))

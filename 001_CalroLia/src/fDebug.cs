@@ -69,10 +69,13 @@ namespace CalroLia
 
         private void fDebug_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the form and its simulator reference alive so it can be
-            // shown again. Only Dispose releases it.
-            e.Cancel = true;
-            Hide();
+            // Cancelling a user close keeps the form and its simulator reference alive so it can be
+            // shown again. An application exit or a system shutdown closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         private void cmdExport_Click(object sender, EventArgs e)

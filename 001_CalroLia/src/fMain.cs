@@ -100,12 +100,12 @@ namespace CalroLia
             this.Simul3D.onExecutionTimerEnd += new Simulator.OnExecutionTimerEndHandler(this.Simul3D_onExecutionTimerEnd);
             string iniPath = PrinefenIni.GetDirSystem() + @"Simul3D_Settings.ini";
             // The Simulator control is created inside InitializeComponent, so its loading status
-            // can be read here. When loading failed, _settings stays null, yet the rest of the
-            // constructor still runs.
+            // can be read here. When loading failed, the form is closed and the constructor ends.
             if (Simul3D.LoadingStatus != Simulator.LoadingState.OK)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("Error loading simulator!" + Environment.NewLine + "Error: " + Simul3D.LoadingStatus.ToString());
                 base.Close();
+                return;
             }
             else
             {
@@ -844,11 +844,12 @@ namespace CalroLia
                     WritePrivateProfileString("CAMERA", "ToolOutfit_FromFile", this._settings.LoadToolOutfitFromCSVFile ? "1" : "0", PrinefenIni.GetDirSystem() + "Simul3D_Settings.ini");
                 }
                 // The result reflects only the simulator save. The INI writes are not checked, and
-                // any exception gives false.
+                // any exception is shown and gives false.
                 flag = saved;
             }
-            catch
+            catch (Exception ex)
             {
+                DevComponents.DotNetBar.MessageBoxEx.Show("Error saving settings!" + Environment.NewLine + "Error: " + ex.Message);
                 flag = false;
             }
             return flag;

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -98,6 +99,11 @@ namespace Simul3D.Tests.Windows
 				Assert.True(debug.Visible);
 				Ui.Click("&Debug form");
 				Assert.False(debug.Visible);
+
+				// An application exit is not held up by it.
+				CancelEventArgs exit = new CancelEventArgs();
+				Application.Exit(exit);
+				Assert.False(exit.Cancel);
 			});
 		}
 
