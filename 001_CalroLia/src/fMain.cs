@@ -5,7 +5,6 @@ namespace CalroLia
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Text;
     using System.Windows.Forms;
@@ -91,7 +90,6 @@ namespace CalroLia
         [DllImport("kernel32", EntryPoint="WritePrivateProfileString")]
         private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public fMain(short moduleNumber)
         {
             this._moduleNumber = moduleNumber;
@@ -240,7 +238,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Simul3D_onExecutionTimerEnd(object sender, Simulator.OnExecutionTimerEndArgs exeTimeEA)
         {
             // Status 1 updates the live distance and the frame, speed and precision labels. In any
@@ -260,7 +257,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void _loadingTimer_Tick(object sender, System.EventArgs e)
         {
             if (Simul3D.LoadingStatus == Simulator.LoadingState.OK)
@@ -351,7 +347,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void fMain_Load(object sender, System.EventArgs e)
         {
             base.BringToFront();
@@ -361,7 +356,6 @@ namespace CalroLia
         /// Each machine state leaves at most one of Start, Stop and End checked. End clears all
         /// three, and any other state changes nothing.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Simul3D_onMachineStateChange(object sender, Simulator.OnMachineStateChangeArgs macStatusEA)
         {
             switch (macStatusEA.NewMacStatus)
@@ -386,7 +380,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdStart_Click(object sender, System.EventArgs e)
         {
             // A checked Start button means the simulation is already running, so the click is
@@ -397,7 +390,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdStop_Click(object sender, System.EventArgs e)
         {
             // Stop() is skipped while Stop is already checked. The check mark itself is set by the
@@ -408,7 +400,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdEnd_Click(object sender, System.EventArgs e)
         {
             // End has no checked guard and is sent on every click.
@@ -418,7 +409,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdLoadTools_Click(object sender, System.EventArgs e)
         {
             // The CSV flag comes from the INI file or the settings dialog and decides where
@@ -429,7 +419,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdLoadCollisions_Click(object sender, System.EventArgs e)
         {
             if (!Simul3D.UpdateCollisions())
@@ -438,7 +427,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdLowRis_Click(object sender, System.EventArgs e)
         {
             // A click on the resolution that is already active does nothing. After a successful
@@ -459,7 +447,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdMediumRis_Click(object sender, System.EventArgs e)
         {
             if (!this.cmdMediumRis.Checked)
@@ -477,7 +464,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdHighRis_Click(object sender, System.EventArgs e)
         {
             if (!this.cmdHighRis.Checked)
@@ -497,7 +483,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmd1x_Click(object sender, System.EventArgs e)
         {
             // Speed buttons follow the same rule. On failure this button's own check mark is
@@ -519,7 +504,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmd2x_Click(object sender, System.EventArgs e)
         {
             if (!this.cmd2x.Checked)
@@ -539,7 +523,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmd5x_Click(object sender, System.EventArgs e)
         {
             if (!this.cmd5x.Checked)
@@ -559,7 +542,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmd10x_Click(object sender, System.EventArgs e)
         {
             if (!this.cmd10x.Checked)
@@ -579,13 +561,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdUp_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Up();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Up()
         {
             // The last three zeros are passed the same way for every view. Only the three stored
@@ -596,13 +576,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdDown_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Down();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Down()
         {
             if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Down[0], (double)this._settings.ViewRotationalMatrix_Down[1], (double)this._settings.ViewRotationalMatrix_Down[2], 0.0, 0.0, 0.0))
@@ -611,13 +589,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdFront_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Front();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Front()
         {
             if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Front[0], (double)this._settings.ViewRotationalMatrix_Front[1], (double)this._settings.ViewRotationalMatrix_Front[2], 0.0, 0.0, 0.0))
@@ -626,13 +602,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdRear_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Back();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Back()
         {
             if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Back[0], (double)this._settings.ViewRotationalMatrix_Back[1], (double)this._settings.ViewRotationalMatrix_Back[2], 0.0, 0.0, 0.0))
@@ -641,13 +615,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdLeft_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Left();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Left()
         {
             if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Left[0], (double)this._settings.ViewRotationalMatrix_Left[1], (double)this._settings.ViewRotationalMatrix_Left[2], 0.0, 0.0, 0.0))
@@ -656,13 +628,11 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdRight_Click(object sender, System.EventArgs e)
         {
             this.CameraView_Right();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CameraView_Right()
         {
             if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Right[0], (double)this._settings.ViewRotationalMatrix_Right[1], (double)this._settings.ViewRotationalMatrix_Right[2], 0.0, 0.0, 0.0))
@@ -671,7 +641,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdDefaultView_Click(object sender, System.EventArgs e)
         {
             this.LoadDefaultView();
@@ -681,7 +650,6 @@ namespace CalroLia
         /// Codes 0 to 5 map to Up, Down, Front, Back, Left and Right. Any other code leaves the
         /// camera where it is.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadDefaultView()
         {
             switch (this._settings.CameraDefaultView)
@@ -712,7 +680,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdOpenModel_Click(object sender, System.EventArgs e)
         {
             // The dialog starts from the current module number. The number is stored, and the
@@ -733,7 +700,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdCloseModel_Click(object sender, System.EventArgs e)
         {
             if (!Simul3D.UnloadWorld())
@@ -742,7 +708,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdDebug_Click(object sender, System.EventArgs e)
         {
             // _debugForm is created only when the INI enables debugging. This button sits in the
@@ -757,7 +722,6 @@ namespace CalroLia
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdSettings_Click(object sender, System.EventArgs e)
         {
             // The dialog works on the current settings. They are replaced only on OK, and the
@@ -776,7 +740,6 @@ namespace CalroLia
             settings.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdExit_Click(object sender, System.EventArgs e)
         {
             // Settings are written before closing, because the simulator must still exist to take
@@ -789,7 +752,6 @@ namespace CalroLia
             base.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdAbout_Click(object sender, System.EventArgs e)
         {
         }
@@ -799,7 +761,6 @@ namespace CalroLia
         /// ones. The camera keys are written only when that save succeeds and the INI file already
         /// exists, so this method never creates the file.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool UpdateSettingInSimul3D_ini()
         {
             bool flag;
@@ -855,7 +816,6 @@ namespace CalroLia
             return flag;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Only components registered with the container are disposed here. The base call
@@ -867,7 +827,6 @@ namespace CalroLia
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace Geometry
 {
 	/// <summary>
@@ -11,13 +9,11 @@ namespace Geometry
 		/// <summary>
 		/// All members are static; the private constructor keeps the class from being instantiated.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private MatrixMath()
 		{
 		}
 
 		// multiplies every element of the matrix by the factor
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ScaleAll(float factor, ref float[,] matrix)
 		{
 			// Scales in place; the array reference is not replaced.
@@ -29,7 +25,6 @@ namespace Geometry
 		}
 
 		// product matrix * vector
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float[] MultiplyVector(float[,] matrix, float[] vector)
 		{
 			// vector needs at least cols elements. The result has rows elements and starts at
@@ -44,7 +39,6 @@ namespace Geometry
 		}
 
 		// product left * right
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float[,] MultiplyMatrix(float[,] left, float[,] right)
 		{
 			// right needs at least inner rows; no size is checked.
@@ -59,7 +53,6 @@ namespace Geometry
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float[,] Transpose(float[,] matrix)
 		{
 			int rows = matrix.GetLength(0);
@@ -72,7 +65,6 @@ namespace Geometry
 		}
 
 		// determinant of a 3x3 matrix by the rule of Sarrus
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float Determinant3x3(float[,] m)
 		{
 			return m[0, 0] * m[1, 1] * m[2, 2]
@@ -84,7 +76,6 @@ namespace Geometry
 		}
 
 		// sets a flat 4x4 matrix to the identity
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SetIdentity4x4(double[] m)
 		{
 			// The row-major index row*4+col is 5·row on the diagonal, so i % 5 == 0 picks 0, 5, 10
@@ -94,7 +85,6 @@ namespace Geometry
 		}
 
 		// determinant of a flat 3x3 matrix, expanded along the first column
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double DeterminantFlat3x3(double[] m)
 		{
 			// Row-major layout: m[0], m[3] and m[6] form the first column.
@@ -104,7 +94,6 @@ namespace Geometry
 		}
 
 		// inverse of a flat 3x3 matrix through its adjugate
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void Invert3x3(double[] result, double[] source)
 		{
 			// result must be a different array from source, because source entries are read after
@@ -123,7 +112,6 @@ namespace Geometry
 		}
 
 		// copies the upper-left 3x3 block of a flat 4x4 matrix
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ReduceTo3x3(double[] result, double[] source)
 		{
 			// The row stride is 4 in source and 3 in result; for example source[5] (row 1, col 1)
@@ -134,7 +122,6 @@ namespace Geometry
 		}
 
 		// writes a flat 3x3 matrix into the upper-left block of a flat 4x4 matrix
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void Expand3x3To4x4(double[] result, double[] source)
 		{
 			// The fourth row and column of result are left as they were; calling SetIdentity4x4

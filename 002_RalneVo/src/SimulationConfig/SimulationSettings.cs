@@ -104,7 +104,6 @@ namespace SimulationConfig
 		[System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetPrivateProfileInt")]
 		private static extern long GetPrivateProfileInt(string section, string key, long defaultValue, string filePath);
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal SimulationSettings(ref string error)
 		{
 			// This is allocated before the try, so pageNames is non-null even when loading fails.
@@ -131,99 +130,71 @@ namespace SimulationConfig
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string[] GetPageNames()
 		{
 			return pageNames;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetPageNames(string[] o)
 		{
 			pageNames = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal Measurements.Measurement[] GetDrills()
 		{
 			return drills;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetDrills(Measurements.Measurement[] o)
 		{
 			drills = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal Timing.TickRecord[] GetMaskRows()
 		{
 			return maskRows;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetMaskRows(Timing.TickRecord[] o)
 		{
 			maskRows = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int[,] GetMaskTable()
 		{
 			return maskTable;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetMaskTable(int[,] o)
 		{
 			maskTable = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal Messages.Message[] GetAxes()
 		{
 			return axes;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetAxes(Messages.Message[] o)
 		{
 			axes = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal Entries.CatalogEntry[] GetCmdEntries()
 		{
 			return cmdEntries;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetCmdEntries(Entries.CatalogEntry[] o)
 		{
 			cmdEntries = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal Sampling.Sample[] GetSensors()
 		{
 			return sensors;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetSensors(Sampling.Sample[] o)
 		{
 			sensors = o;
@@ -231,188 +202,136 @@ namespace SimulationConfig
 
 		internal int NumDrillsForMask
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return numDrillsForMask;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				numDrillsForMask = value;
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetIniPath()
 		{
 			return iniPath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetIniPath(string o)
 		{
 			iniPath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetBinPath()
 		{
 			return binPath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetBinPath(string o)
 		{
 			binPath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetSystemPath()
 		{
 			return systemPath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetSystemPath(string o)
 		{
 			systemPath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetCadConfigPath()
 		{
 			return cadConfigPath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetCadConfigPath(string o)
 		{
 			cadConfigPath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetReportPath()
 		{
 			return reportPath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetReportPath(string o)
 		{
 			reportPath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetModulePath()
 		{
 			return modulePath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetModulePath(string o)
 		{
 			modulePath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetMaskFilePath()
 		{
 			return maskFilePath;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetMaskFilePath(string o)
 		{
 			maskFilePath = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetMaskIndexFile()
 		{
 			return maskIndexFile;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetMaskIndexFile(string o)
 		{
 			maskIndexFile = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal bool GetSettingsLoaded()
 		{
 			return settingsLoaded;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetSettingsLoaded(bool o)
 		{
 			settingsLoaded = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetDrillCount()
 		{
 			return drillCount;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetDrillCount(int o)
 		{
 			drillCount = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetSlotCount()
 		{
 			return slotCount;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetSlotCount(int o)
 		{
 			slotCount = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetSpareCount()
 		{
 			return spareCount;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetSpareCount(int o)
 		{
 			spareCount = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal string GetDefaultAxisName()
 		{
 			// This always returns the same fixed name and is independent of the INI.
@@ -421,12 +340,10 @@ namespace SimulationConfig
 
 		internal string IPCAxisName
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return ipcAxisName;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				ipcAxisName = value;
@@ -435,12 +352,10 @@ namespace SimulationConfig
 
 		internal string IPCDrillName
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return ipcDrillName;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				ipcDrillName = value;
@@ -449,12 +364,10 @@ namespace SimulationConfig
 
 		internal string IPCCmdName
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return ipcCmdName;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				ipcCmdName = value;
@@ -463,12 +376,10 @@ namespace SimulationConfig
 
 		internal string IPCAlbatros
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return ipcAlbatros;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				ipcAlbatros = value;
@@ -477,12 +388,10 @@ namespace SimulationConfig
 
 		internal string IPCDoublesName
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return ipcDoublesName;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				ipcDoublesName = value;
@@ -491,210 +400,152 @@ namespace SimulationConfig
 
 		internal int SimVersion
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return simVersion;
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal bool GetLegacyMode()
 		{
 			return legacyMode;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal double GetScaleFactor()
 		{
 			return scaleFactor;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetScaleFactor(double o)
 		{
 			scaleFactor = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetWidthLimit()
 		{
 			return widthLimit;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetWidthLimit(int o)
 		{
 			widthLimit = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetMinimumPasses()
 		{
 			return minimumPasses;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetMinimumPasses(int o)
 		{
 			minimumPasses = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetStartIndex()
 		{
 			return startIndex;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetStartIndex(int o)
 		{
 			startIndex = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetEndIndex()
 		{
 			return endIndex;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetEndIndex(int o)
 		{
 			endIndex = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetRevision()
 		{
 			return revision;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetRevision(int o)
 		{
 			revision = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal double GetTolerance()
 		{
 			return tolerance;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetTolerance(double o)
 		{
 			tolerance = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal long GetTimeoutTicks()
 		{
 			return timeoutTicks;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetTimeoutTicks(long o)
 		{
 			timeoutTicks = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetRetryCount()
 		{
 			return retryCount;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetOffsetX()
 		{
 			return offsetX;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetOffsetX(int o)
 		{
 			offsetX = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal int GetOffsetY()
 		{
 			return offsetY;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetOffsetY(int o)
 		{
 			offsetY = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal double GetGainA()
 		{
 			return gainA;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetGainA(double o)
 		{
 			gainA = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal double GetGainB()
 		{
 			return gainB;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetGainB(double o)
 		{
 			gainB = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal double GetGainC()
 		{
 			return gainC;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
 		internal void SetGainC(double o)
 		{
 			gainC = o;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void CreateArrays()
 		{
 			// With a count of 0, drills is not allocated and stays null.
@@ -732,7 +583,6 @@ namespace SimulationConfig
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ReadSettings()
 		{
 			// Every ReadIniString call below reads from iniPath, so it must be set first. If the
@@ -874,7 +724,6 @@ namespace SimulationConfig
 			this.settingsLoaded = true;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string ReadIniString(string o, string s, string t)
 		{
 			// The buffer holds 511 characters including the terminator, so longer values come back
@@ -884,7 +733,6 @@ namespace SimulationConfig
 			return s2.ToString();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string GetDirectoryName(string o)
 		{
 			// A relative path resolves against the current working directory. For a root path,
@@ -899,7 +747,6 @@ namespace SimulationConfig
 		/// placeholders comes back lowercased and otherwise unchanged. A null argument throws, but
 		/// ReadIniString never returns null.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ExpandPathVariables(ref string o)
 		{
 			// Each step lowercases the whole string before replacing. Placeholders therefore match

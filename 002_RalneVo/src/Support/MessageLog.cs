@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Text;
@@ -44,7 +43,6 @@ namespace Support
 		/// <summary>
 		/// Logging stays off until LoadIniSettings reads the settings file.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static MessageLog()
 		{
 			logFilePath = RalneVo.ClassLibraries.PrinefenIni.GetDirTmp() + ResourceStrings.vr(25224);
@@ -52,7 +50,6 @@ namespace Support
 			verboseEnabled = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LoadIniSettings()
 		{
 			// control whether to log or not using the indications of the settings file
@@ -87,7 +84,6 @@ namespace Support
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void WriteLog(string message)
 		{
 			// Each call opens, appends to and closes the file, and AppendText creates the file if
@@ -118,7 +114,6 @@ namespace Support
 		/// </summary>
 		/// <param name="value"></param>
 		/// <returns></returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string NormalizeDecimalSeparator(string value)
 		{
 			var decSep = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
@@ -153,14 +148,12 @@ namespace Support
 		}
 
 		//milliseconds of the day
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static ulong ToMilliseconds(DateTime time)
 		{
 			// Computed in int, where the largest result, 86,399,999, fits. Example: 01:02:03.004
 			// gives 3,723,004.
 			return (ulong)((time.Hour * 3600000) + (time.Minute * 60 * 1000) + (time.Second * 1000) + time.Millisecond);
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static long ApplyChannelMask(long color, int RGBComp)
 		{
 			// Zero, and any selector other than 1 to 3, yields 0.

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace App.Config
 {
     /// <summary>
@@ -12,12 +10,10 @@ namespace App.Config
 
         internal string Host
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.host;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.host = value;
@@ -29,12 +25,10 @@ namespace App.Config
         /// </summary>
         internal string Token
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.token;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.token = value;

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using Axddd;
 using ad;
 
@@ -13,12 +12,10 @@ namespace App.Motion
 
         internal string Label
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.label;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.label = value;
@@ -27,12 +24,10 @@ namespace App.Motion
 
         internal int Status
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.status;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.status = value;
@@ -41,12 +36,10 @@ namespace App.Motion
 
         internal int AxisIndex
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.axisIndex;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.axisIndex = value;
@@ -55,19 +48,16 @@ namespace App.Motion
 
         internal bool Enabled
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.enabled;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.enabled = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void MoveAxis(ref AxSimulation o, double s, RalneVo.SelveZo.EnumUnit t)
         {
             // Rotary axes (GetType returns 0) take radians when the unit is ALBATROS, so degrees
@@ -83,7 +73,6 @@ namespace App.Motion
             this.Status = 0x7d2;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetPosition(ref AxSimulation o, double s, RalneVo.SelveZo.EnumUnit t)
         {
             // Same degree-to-radian rule as MoveAxis; other units and linear axes are passed on
@@ -96,7 +85,6 @@ namespace App.Motion
             this.Status = 0x7d2;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetVelocity(ref AxSimulation o, int s, double t, RalneVo.SelveZo.EnumUnit x)
         {
             if (x == RalneVo.SelveZo.EnumUnit.ALBATROS)
@@ -115,7 +103,6 @@ namespace App.Motion
             o.SetVel(this.AxisIndex, t * s);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetAcceleration(ref AxSimulation o, int s, double t, double x, RalneVo.SelveZo.EnumUnit y)
         {
             if (y == RalneVo.SelveZo.EnumUnit.ALBATROS)
@@ -136,7 +123,6 @@ namespace App.Motion
             o.SetAcc(this.AxisIndex, ((t * s) * s));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetDeceleration(ref AxSimulation o, int s, double t, double x, RalneVo.SelveZo.EnumUnit y)
         {
             if (y == RalneVo.SelveZo.EnumUnit.ALBATROS)
@@ -154,7 +140,6 @@ namespace App.Motion
             o.SetDec(this.AxisIndex, ((t * s) * s));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string StripPrefix(string o)
         {
             // Substring(0, 1) throws on an empty string.
@@ -165,7 +150,6 @@ namespace App.Motion
             return o.Substring(1, o.Length - 1);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool HasPrefix(string o)
         {
             return (o.Substring(0, 1) == ResourceStrings.vr(0x6496));

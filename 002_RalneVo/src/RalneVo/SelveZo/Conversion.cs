@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo {
 	/// <summary>
@@ -9,20 +8,17 @@ namespace RalneVo.SelveZo {
 	public sealed class Conversion {
 		private static NumberFormatInfo nfi;
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Conversion() {
 			nfi = new NumberFormatInfo();
 			// Parsing and reading always use "." as the decimal separator, whatever the machine
 			// culture.
 			nfi.NumberDecimalSeparator = ".";
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private Conversion() {}
 		/// <summary>
 		/// Provjerava je li odabrana vrijednost valjana.
 		/// </summary>
 		/// <param name="value">odabrana vrijednost</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IsValidNumericValue(string value) {
 			double result = 0;
 			return Double.TryParse(value, NumberStyles.Float, nfi, out result);
@@ -32,7 +28,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">string zapisan kao "0.0"</param>
 		/// <returns>float</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float StringToFloat(string value) {
 			return (float) Convert.ToDouble(value, nfi);
 		}
@@ -41,7 +36,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">string zapisan kao "0.0"</param>
 		/// <returns>double</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double StringToDouble(string value) {
 			return Convert.ToDouble(value, nfi);
 		}
@@ -50,7 +44,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">string zapisan kao "0"</param>
 		/// <returns>short</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static short StringToShort(string value) {
 			short result;
 			// Values outside short range are parsed as int and cast, so their upper bits are lost;
@@ -69,7 +62,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">string zapisan kao "0"</param>
 		/// <returns>int</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int StringToInt(string value) {
 			// Uses the current culture; a null string gives 0, malformed text throws.
 			return Convert.ToInt32(value);
@@ -79,7 +71,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">string zapisan kao "0"</param>
 		/// <returns>long</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static long StringToLong(string value) {
 			return Convert.ToInt64(value);
 		}
@@ -88,7 +79,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">float</param>
 		/// <returns>string</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FloatToString(float value) {
 			// Formats with the current culture and then replaces a comma decimal separator with a
 			// point; group separators in that culture could also become points.
@@ -99,7 +89,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">double</param>
 		/// <returns>string</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string DoubleToString(double value) {
 			return value.ToString().Replace(",", ".");
 		}
@@ -108,7 +97,6 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">float</param>
 		/// <returns>string</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string FloatToString(float value, int decimalPlaces) {
 			// Formats with 25 fixed decimals and then cuts or pads, so the result is truncated,
 			// not rounded: 1.239 with 2 places gives "1.23".
@@ -119,11 +107,9 @@ namespace RalneVo.SelveZo {
 		/// </summary>
 		/// <param name="value">double</param>
 		/// <returns>string</returns>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string DoubleToString(double value, int decimalPlaces) {
 			return FormatNumberOutput(value.ToString("f25").Replace(",", "."), decimalPlaces);
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string FormatNumberOutput(string value, int decimalPlaces) {
 			int numDecimals = 0;
 			// A point at index 0 is not counted as a decimal point.

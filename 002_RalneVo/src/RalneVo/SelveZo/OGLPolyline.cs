@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Tao.OpenGl;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo
 {
@@ -12,13 +11,11 @@ namespace RalneVo.SelveZo
 
     #region Constructors
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public OGLPolyline()
       : base()
     {
     }
     
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public OGLPolyline(int nv,Color col)
       : base(col)
     {
@@ -33,7 +30,6 @@ namespace RalneVo.SelveZo
 
     #region Public Methods
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public void AddVertex(float[] v)
     {
       // No bounds check: adding more than nv vertices throws IndexOutOfRangeException.
@@ -60,13 +56,11 @@ namespace RalneVo.SelveZo
 
     public int nVertices 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get {return nv;}
     }
     
     public float Length 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get 
       {
         return length;
@@ -75,7 +69,6 @@ namespace RalneVo.SelveZo
 
     public bool Closed 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
          get 
       {
         bool closed=false;
@@ -94,7 +87,6 @@ namespace RalneVo.SelveZo
     #endregion
 
     #region Redefined Public Methods
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void Draw()
     {
       SetOpenGLColor();
@@ -109,7 +101,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWithoutColor()
     {
       Gl.glDisable(Gl.GL_LIGHTING);
@@ -121,7 +112,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();
     }
     
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWireframe()
     {
       SetOpenGLColor();
@@ -133,7 +123,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawForSelection(System.Drawing.Color col)
     {
       Gl.glColor3ub(col.R,col.G,col.B);
@@ -148,7 +137,6 @@ namespace RalneVo.SelveZo
     }
   #endregion
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override OGLEntity Duplicate()
     {
       OGLPolyline newEntity=new OGLPolyline(this.nv,this.color);

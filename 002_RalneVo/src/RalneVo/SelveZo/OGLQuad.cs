@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Tao.OpenGl;
 
 using RalneVo.PrinefenMath;
-using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo
 {
@@ -15,12 +14,12 @@ namespace RalneVo.SelveZo
 
     #region Constructors
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLQuad() : base() 
+    public OGLQuad() : base() 
     {
       vertices2D=new float[4,2];
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLQuad(float v1x,float v1y,float v1z,
+    public OGLQuad(float v1x,float v1y,float v1z,
                                float v2x,float v2y,float v2z,
                                float v3x,float v3y,float v3z,
                                float v4x,float v4y,float v4z,
@@ -47,7 +46,7 @@ namespace RalneVo.SelveZo
       UpdateNormal();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLQuad(float[] v1,float[] v2,float[] v3,float[] v4,Color color)
+    public OGLQuad(float[] v1,float[] v2,float[] v3,float[] v4,Color color)
                       : base(color)
     {
       vertices=new float[4,3];
@@ -71,7 +70,7 @@ namespace RalneVo.SelveZo
     }
 
 
-    [MethodImpl(MethodImplOptions.NoInlining)] protected void UpdateNormal()
+    protected void UpdateNormal()
     {
       // Only the first three vertices are used, so the normal is correct only for a planar quad.
       normal=Vector.Normal(new float[]{vertices[0,0],vertices[0,1],vertices[0,2]},
@@ -85,7 +84,6 @@ namespace RalneVo.SelveZo
 
     public float[] Vertex1
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[0,0],vertices[0,1],vertices[0,2]};
@@ -93,7 +91,6 @@ namespace RalneVo.SelveZo
     }
     public float[] Vertex2
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[1,0],vertices[1,1],vertices[1,2]};
@@ -101,7 +98,6 @@ namespace RalneVo.SelveZo
     }
     public float[] Vertex3
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[2,0],vertices[2,1],vertices[2,2]};
@@ -109,7 +105,6 @@ namespace RalneVo.SelveZo
     }
     public float[] Vertex4
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[3,0],vertices[3,1],vertices[3,2]};
@@ -119,13 +114,11 @@ namespace RalneVo.SelveZo
     [Browsable(false)] 
     public float[] Normal
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get
       {
         return normal;
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       set
       {
         normal=value;
@@ -136,7 +129,6 @@ namespace RalneVo.SelveZo
     [Category("Mass")]
     public float Area 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get 
       {
         // The quad is split along the diagonal from vertex 1 to vertex 3, so the result is exact
@@ -152,7 +144,6 @@ namespace RalneVo.SelveZo
     [Category("Mass")]
     public float Volume 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get 
       {
         // Uses the same diagonal split as Area; the signed parts cancel properly only when both
@@ -169,7 +160,6 @@ namespace RalneVo.SelveZo
 
     #region Redefined Public Methods
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void Draw()
     {
       this.SetOpenGLColor();
@@ -184,7 +174,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWithoutColor()
     {
       Gl.glEnable(Gl.GL_LIGHTING);
@@ -198,7 +187,6 @@ namespace RalneVo.SelveZo
     }
 
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawEdges()
     {
       SetOpenGLColor();
@@ -210,7 +198,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWireframe()
     {
       SetOpenGLColor();
@@ -222,7 +209,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawForShadow()
     {
       Gl.glBegin(Gl.GL_QUADS);
@@ -233,14 +219,12 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawNormals()
     {
       Gl.glVertex3f(vertices[0,0],vertices[0,1],vertices[0,2]);
       Gl.glVertex3f(vertices[0,0]+normal[0],vertices[0,1]+normal[1],vertices[0,2]+normal[2]);      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override void FlipNormal()
     {
       this.normal[0]=-normal[0];this.normal[1]=-normal[1];this.normal[2]=-normal[2];
@@ -253,7 +237,6 @@ namespace RalneVo.SelveZo
       this.vertices[3,0]=temp;this.vertices[3,1]=temp1;this.vertices[3,2]=temp2;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override void DrawForSelection(System.Drawing.Color col)
     {
       Gl.glColor3ub(col.R,col.G,col.B);
@@ -266,7 +249,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();    
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override OGLEntity Duplicate()
     {
       // The normal is rebuilt from the vertices and not copied.
@@ -279,7 +261,6 @@ namespace RalneVo.SelveZo
     }
     #endregion
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override int NumberOfTriangles()
     {
       return 2;

@@ -6,7 +6,6 @@ using Tao.OpenGl;
 
 using RalneVo.PrinefenMath;
 using Geometry;
-using System.Runtime.CompilerServices;
 
 namespace RalneVo.SelveZo
 {
@@ -15,12 +14,12 @@ namespace RalneVo.SelveZo
   {
     #region Constructors
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLTriangle() : base() 
+    public OGLTriangle() : base() 
     {
       vertices2D=new float[3,2];
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLTriangle(float v1x,float v1y,float v1z,
+    public OGLTriangle(float v1x,float v1y,float v1z,
                       float v2x,float v2y,float v2z,
                       float v3x,float v3y,float v3z,
                       Color color)
@@ -42,7 +41,7 @@ namespace RalneVo.SelveZo
       UpdateNormal();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLTriangle(float[] v1,float[] v2,float[] v3,Color color)
+    public OGLTriangle(float[] v1,float[] v2,float[] v3,Color color)
                       : base(color)
     {
       vertices=new float[3,3];
@@ -61,7 +60,7 @@ namespace RalneVo.SelveZo
       UpdateNormal();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public OGLTriangle(float[] t1,float[] v1,float[] v2,float[] v3,Color color)
+    public OGLTriangle(float[] t1,float[] v1,float[] v2,float[] v3,Color color)
                       : base(color)
     {
       vertices=new float[3,3];
@@ -82,7 +81,7 @@ namespace RalneVo.SelveZo
       normal=t1;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] public void UpdateNormal()
+    public void UpdateNormal()
     {
       // The normal follows the winding order of the first three vertices, so reordering them
       // reverses its direction.
@@ -99,7 +98,6 @@ namespace RalneVo.SelveZo
 
     public float[] Vertex1
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[0,0],vertices[0,1],vertices[0,2]};
@@ -109,7 +107,6 @@ namespace RalneVo.SelveZo
 
     public float[] Vertex2
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[1,0],vertices[1,1],vertices[1,2]};
@@ -118,7 +115,6 @@ namespace RalneVo.SelveZo
 
     public float[] Vertex3
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return new float[3]{vertices[2,0],vertices[2,1],vertices[2,2]};
@@ -128,13 +124,11 @@ namespace RalneVo.SelveZo
     [Browsable(false)]
     public float[] Normal
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       get 
       {
         return normal;
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] 
       set
       {
         normal=value;
@@ -145,7 +139,6 @@ namespace RalneVo.SelveZo
     [Category("Mass")]
     public float Area 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get 
       {
         return OGLTriangle.Area3D(vertices[0,0],vertices[0,1],vertices[0,2],
@@ -157,7 +150,6 @@ namespace RalneVo.SelveZo
     [Category("Mass")]
     public float Volume 
     {
-      [MethodImpl(MethodImplOptions.NoInlining)]
         get 
       {
         return OGLTriangle.VolumeUnder(vertices[0,0],vertices[0,1],vertices[0,2],
@@ -169,7 +161,6 @@ namespace RalneVo.SelveZo
 
     #region Redefined Public Methods
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void Draw()
     {
       this.SetOpenGLColor();
@@ -184,7 +175,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWithoutColor()
     {
       Gl.glEnable(Gl.GL_LIGHTING);
@@ -196,7 +186,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawNormals()
     {
       // Emits only a vertex pair without glBegin, so the caller must already be inside a GL_LINES
@@ -205,7 +194,6 @@ namespace RalneVo.SelveZo
       Gl.glVertex3f(vertices[0,0]+normal[0],vertices[0,1]+normal[1],vertices[0,2]+normal[2]);      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override void FlipNormal()
     {
       // The normal is negated in place, so any caller holding the array from Normal sees the
@@ -221,7 +209,6 @@ namespace RalneVo.SelveZo
     }
 
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawEdges()
     {
       this.SetOpenGLColor();
@@ -232,7 +219,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawWireframe()
     {
       this.SetOpenGLColor();
@@ -243,7 +229,6 @@ namespace RalneVo.SelveZo
       Gl.glEnd();      
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public override void DrawForShadow()
     {
       Gl.glBegin(Gl.GL_TRIANGLES);
@@ -254,7 +239,6 @@ namespace RalneVo.SelveZo
     }
 
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void QuickDraw()
     {
       // Emits no glBegin or glEnd, so many triangles can be batched inside a single GL_TRIANGLES
@@ -265,7 +249,6 @@ namespace RalneVo.SelveZo
       Gl.glVertex3f(vertices[2,0],vertices[2,1],vertices[2,2]);                 
     }
 
-   [MethodImpl(MethodImplOptions.NoInlining)]
     public void QuickDrawForShadow()
     {
       Gl.glVertex3f(vertices[0,0],vertices[0,1],vertices[0,2]);
@@ -276,7 +259,6 @@ namespace RalneVo.SelveZo
 
     #region Static members
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public static float Area3D(float x1,float y1,float z1,
                                float x2,float y2,float z2,
                                float x3,float y3,float z3)
@@ -304,7 +286,6 @@ namespace RalneVo.SelveZo
     return (float)(Math.Sqrt(X*X+Y*Y+Z*Z))/2;  
     }
     
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public static float VolumeUnder(float x1,float y1,float z1,
                                     float x2,float y2,float z2,
                                     float x3,float y3,float z3)
@@ -315,7 +296,6 @@ namespace RalneVo.SelveZo
       return Area2D(x1,y1,x2,y2,x3,y3)*(z1+z2+z3)/3.0f;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)] 
     public static float Area2D(float x1,float y1,float x2,float y2,float x3,float y3)
     {
       // Signed area: positive for counter-clockwise order in XY, negative for clockwise, zero for
@@ -325,7 +305,6 @@ namespace RalneVo.SelveZo
     #endregion
 
     #region Selection
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override void DrawForSelection(System.Drawing.Color col)
     {
       // The colour is written straight from the given value, so lighting and the entity colour
@@ -341,7 +320,6 @@ namespace RalneVo.SelveZo
 
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override OGLEntity Duplicate()
     {
       // Built from the vertices, so the normal is recomputed and any normal set directly is not
@@ -355,7 +333,6 @@ namespace RalneVo.SelveZo
 
     #endregion
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public override int NumberOfTriangles()
     {
       return 1;

@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Xml;
 using RalneVo.PrinefenMath;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace RalneVo.SelveZo {
 	public static class TTSSimulatorTools {
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool WriteToTTSXml(string fileName, ToolProfile toolProfile) {
 			if (toolProfile.Extrusion) {
 				return WriteExtrusionToTTSXml(fileName, toolProfile);
@@ -17,7 +15,6 @@ namespace RalneVo.SelveZo {
 				return WriteClosedProfileToTTSXml(fileName, toolProfile);
 			}
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteClosedProfileToTTSXml(string fileName, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -132,7 +129,6 @@ namespace RalneVo.SelveZo {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteExtrusionToTTSXml(string fileName, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -236,7 +232,6 @@ namespace RalneVo.SelveZo {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void GetExtents(ArrayList entities, out float maxX, out float maxY, out float minX, out float minY, out float startX, out float startY) {
 			bool firstEntity = true;
 			// Starting at the opposite extremes lets the first compared point set both bounds;
@@ -335,7 +330,6 @@ namespace RalneVo.SelveZo {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ComVisible(false)]
 		public static bool WriteCylinderToTTSCsx(string csxFile, string materialName, double cylinderHeight, double cylinderDiameter, ToolProfile toolProfile) {
 			// A null profile falls through to the plain cylinder path, which handles null itself.
@@ -346,7 +340,6 @@ namespace RalneVo.SelveZo {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteExtrusionCylinderToTTSCsx(string csxFile, string materialName, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -373,7 +366,6 @@ namespace RalneVo.SelveZo {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static bool WriteCylinderCylinderToTTSCsx(string csxFile, string materialName, double cylinderHeight, double cylinderDiameter, ToolProfile toolProfile) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -402,7 +394,6 @@ namespace RalneVo.SelveZo {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void WriteToolProfileToTTSCsxWorkpiece(ToolProfile toolProfile, XmlDocument xmlDoc, XmlElement xmlParentNode, double cylinderHeight, string materialName, bool regViews) {
 			float x0 = 0;
 			float y0 = 0;
@@ -482,7 +473,6 @@ namespace RalneVo.SelveZo {
 				}
 			}
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool WriteToTTSXml(string fileName, double radius, double sideLength, Color bladeColor) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -533,7 +523,6 @@ namespace RalneVo.SelveZo {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool WriteCylinderToTTSCsx(string csxFile, string materialName, double cylinderHeight, double cylinderDiameter) {
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.AppendChild(xmlDoc.CreateXmlDeclaration("1.0", "utf-8", null));

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 using Tao.OpenGl;
 using RalneVo.PrinefenMath;
 namespace RalneVo.SelveZo
@@ -31,7 +30,6 @@ namespace RalneVo.SelveZo
 		/// Leaves rot and transl null; Duplicate relies on this and fills both through its object
 		/// initializer. Every other method needs them set first.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Transformation()
 		{
 		}
@@ -46,7 +44,6 @@ namespace RalneVo.SelveZo
 		/// <param name="origin">coordinates of the origin point</param>
 		/// <param name="pointX">coordinates of a point along the x axis</param>
 		/// <param name="pointY">coordinates of a point in the xy plane</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Transformation(double[] origin, double[] pointX, double[] pointY)
 		{
 			double[] x;
@@ -97,7 +94,6 @@ namespace RalneVo.SelveZo
 		/// <param name="traslX"></param>
 		/// <param name="traslY"></param>
 		/// <param name="traslZ"></param>.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Transformation( double angleX, double angleY, double angleZ,
 			double traslX, double traslY, double traslZ)
 		{
@@ -145,7 +141,6 @@ namespace RalneVo.SelveZo
 		/// <returns>The rotational matrix of the roto-translation.</returns>
 		public double[,] Rot
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				// Returns the stored array itself, so changes made by the caller alter this
@@ -160,7 +155,6 @@ namespace RalneVo.SelveZo
 		/// <returns>The translational vector of the roto-translation.</returns>.
 		public double[] Transl
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				// Like Rot, this is the stored array and not a copy.
@@ -181,7 +175,6 @@ namespace RalneVo.SelveZo
 		/// <param name="x"></param>
 		/// <param name="y"></param>
 		/// <param name="z"></param>.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ApplyRot( ref float x, ref float y, ref float z)
 		{
 			// The inputs are copied and the sums gathered in temp so no component is overwritten
@@ -210,7 +203,6 @@ namespace RalneVo.SelveZo
 		/// <param name="x"></param>
 		/// <param name="y"></param>
 		/// <param name="z"></param>.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ApplyRotInv( ref float x, ref float y, ref float z)
 		{
 			float[] ingr = new float[]{ x, y, z};
@@ -237,7 +229,6 @@ namespace RalneVo.SelveZo
 		/// <param name="x"></param>
 		/// <param name="y"></param>
 		/// <param name="z"></param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ApplyTrasl( ref float x, ref float y, ref float z)
 		{
 			// transl is double; each component is narrowed to float before the sum.
@@ -260,7 +251,6 @@ namespace RalneVo.SelveZo
 		/// <param name="x"></param>
 		/// <param name="y"></param>
 		/// <param name="z"></param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Apply( ref float x, ref float y, ref float z)
 		{
 
@@ -293,7 +283,6 @@ namespace RalneVo.SelveZo
 		/// <param name="x"></param>
 		/// <param name="y"></param>
 		/// <param name="z"></param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ApplyInv( ref float x, ref float y, ref float z)
 		{
 			// Rotation by the transpose of rot, then transl is added, not subtracted. With the
@@ -317,7 +306,6 @@ namespace RalneVo.SelveZo
 		/// Makes a copy of an existing instance.
 		/// </summary>
 		/// <returns>A deep copy of the instance.</returns>.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Transformation Duplicate()
 		{
 			// Both arrays are cloned, so the copy and the source change independently. rot and
@@ -333,7 +321,6 @@ namespace RalneVo.SelveZo
 		/// Add two Transformation
 		/// </summary>
 		/// <param name="augend">Transformation that apply before the instance</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Add( Transformation augend)
 		{
 			// rot is cleared and rebuilt in place, so its old values are copied first; reading
@@ -381,7 +368,6 @@ namespace RalneVo.SelveZo
 		/// </summary>
 		public static float ChordalError
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return chordalErr;
@@ -389,7 +375,6 @@ namespace RalneVo.SelveZo
 
 			// Stored unchecked. NumberOfSegments needs a value above zero: zero makes its
 			// arccosine 0 and the quotient infinite before the cast to int.
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				chordalErr = value;
@@ -400,7 +385,6 @@ namespace RalneVo.SelveZo
 		#region generic method
 
 		//function that clamps a number to zero
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float zeroClamp( float a)
 		{
 			// Strict test: a magnitude below 0.001 becomes zero, while 0.001 itself is kept.
@@ -412,7 +396,6 @@ namespace RalneVo.SelveZo
 
 		//function that tests if two floats are equal with respect
 		//to a 0.001f of threshold
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool floatEqualityTest( float a, float b)
 		{
 			// Absolute tolerance on an open interval: 1.0005 equals 1, but a difference of exactly
@@ -424,7 +407,6 @@ namespace RalneVo.SelveZo
 				return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void limitRange( float low, ref float a, float high)
 		{
 			// Expects low ≤ high. A NaN fails both tests and is left unchanged.
@@ -434,13 +416,11 @@ namespace RalneVo.SelveZo
 				a = high;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float radToDeg( float rad)
 		{
 			return (float)(rad * 180 / Math.PI);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static float degToRad( float deg)
 		{
 			return (float)(deg * Math.PI / 180 );
@@ -453,7 +433,6 @@ namespace RalneVo.SelveZo
 		/// preserve the singularity for which the closed arcs are generated as a
 		/// circle with a number of segment that is essentially low.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int NumberOfSegments( float radious, float totalDegrees)
 		{
 			// acos((r−e)/r) is the half angle of a chord whose sagitta is e, so a full circle
@@ -495,7 +474,6 @@ namespace RalneVo.SelveZo
 			return generatorNumber;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int NumberOfSegments( float radious)
 		{
 			// Full circle.
