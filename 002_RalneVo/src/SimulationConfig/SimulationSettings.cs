@@ -23,19 +23,19 @@ namespace SimulationConfig
 
 		private string iniPath;
 
-		private string binPath;
+		private string ncPath;
 
 		private string systemPath;
 
 		private string cadConfigPath;
 
-		private string reportPath;
+		private string machiningInfoPath;
 
-		private string modulePath;
+		private string machinePath;
 
-		private string maskFilePath;
+		private string drillListPath;
 
-		private string maskIndexFile;
+		private string axisListPath;
 
 		private Timing.TickRecord[] maskRows;
 
@@ -43,9 +43,9 @@ namespace SimulationConfig
 
 		private int[,] maskTable;
 
-		private Messages.Message[] axes;
+		private Messages.Message[] probeSystems;
 
-		private Entries.CatalogEntry[] cmdEntries;
+		private Entries.CatalogEntry[] axisEntries;
 
 		private int numDrillsForMask;
 
@@ -65,35 +65,35 @@ namespace SimulationConfig
 
 		private int simVersion;
 
-		private bool legacyMode;
+		private bool useSeparateAppInfo;
 
-		private double scaleFactor;
+		private double toolRadius;
 
-		private int widthLimit;
+		private int ownSpindle;
 
-		private int minimumPasses;
+		private int spindleNumber;
 
-		private int startIndex;
+		private int firstNcLine;
 
-		private int endIndex;
+		private int lineDiff;
 
-		private int revision;
+		private int toolCreationMode;
 
-		private long timeoutTicks;
+		private long feedrate;
 
-		private double tolerance;
+		private double slowMove;
 
-		private int retryCount;
+		private int slowToFeed;
 
-		private int offsetX;
+		private int closeMachiningInfoWindows;
 
-		private int offsetY;
+		private int hideOnError;
 
-		private double gainA;
+		private double aAngle;
 
-		private double gainB;
+		private double bAngle;
 
-		private double gainC;
+		private double cAngle;
 
 		[System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
 		private static extern long WritePrivateProfileString(string section, string key, string value, string filePath);
@@ -122,11 +122,11 @@ namespace SimulationConfig
 				// drillCount and slotCount set in ReadSettings.
 				CreateArrays();
 			}
-			catch (System.Exception s)
+			catch (System.Exception ex)
 			{
 				// Any parse or format error in the INI values lands here. Fields read before the
 				// failure keep their values, and the rest stay at their defaults.
-				error = s.Message;
+				error = ex.Message;
 			}
 		}
 
@@ -135,9 +135,9 @@ namespace SimulationConfig
 			return pageNames;
 		}
 
-		internal void SetPageNames(string[] o)
+		internal void SetPageNames(string[] value)
 		{
-			pageNames = o;
+			pageNames = value;
 		}
 
 		internal Measurements.Measurement[] GetDrills()
@@ -145,9 +145,9 @@ namespace SimulationConfig
 			return drills;
 		}
 
-		internal void SetDrills(Measurements.Measurement[] o)
+		internal void SetDrills(Measurements.Measurement[] value)
 		{
-			drills = o;
+			drills = value;
 		}
 
 		internal Timing.TickRecord[] GetMaskRows()
@@ -155,9 +155,9 @@ namespace SimulationConfig
 			return maskRows;
 		}
 
-		internal void SetMaskRows(Timing.TickRecord[] o)
+		internal void SetMaskRows(Timing.TickRecord[] value)
 		{
-			maskRows = o;
+			maskRows = value;
 		}
 
 		internal int[,] GetMaskTable()
@@ -165,29 +165,29 @@ namespace SimulationConfig
 			return maskTable;
 		}
 
-		internal void SetMaskTable(int[,] o)
+		internal void SetMaskTable(int[,] value)
 		{
-			maskTable = o;
+			maskTable = value;
 		}
 
-		internal Messages.Message[] GetAxes()
+		internal Messages.Message[] GetProbeSystems()
 		{
-			return axes;
+			return probeSystems;
 		}
 
-		internal void SetAxes(Messages.Message[] o)
+		internal void SetProbeSystems(Messages.Message[] value)
 		{
-			axes = o;
+			probeSystems = value;
 		}
 
-		internal Entries.CatalogEntry[] GetCmdEntries()
+		internal Entries.CatalogEntry[] GetAxisEntries()
 		{
-			return cmdEntries;
+			return axisEntries;
 		}
 
-		internal void SetCmdEntries(Entries.CatalogEntry[] o)
+		internal void SetAxisEntries(Entries.CatalogEntry[] value)
 		{
-			cmdEntries = o;
+			axisEntries = value;
 		}
 
 		internal Sampling.Sample[] GetSensors()
@@ -195,9 +195,9 @@ namespace SimulationConfig
 			return sensors;
 		}
 
-		internal void SetSensors(Sampling.Sample[] o)
+		internal void SetSensors(Sampling.Sample[] value)
 		{
-			sensors = o;
+			sensors = value;
 		}
 
 		internal int NumDrillsForMask
@@ -217,19 +217,19 @@ namespace SimulationConfig
 			return iniPath;
 		}
 
-		internal void SetIniPath(string o)
+		internal void SetIniPath(string value)
 		{
-			iniPath = o;
+			iniPath = value;
 		}
 
-		internal string GetBinPath()
+		internal string GetNcPath()
 		{
-			return binPath;
+			return ncPath;
 		}
 
-		internal void SetBinPath(string o)
+		internal void SetNcPath(string value)
 		{
-			binPath = o;
+			ncPath = value;
 		}
 
 		internal string GetSystemPath()
@@ -237,9 +237,9 @@ namespace SimulationConfig
 			return systemPath;
 		}
 
-		internal void SetSystemPath(string o)
+		internal void SetSystemPath(string value)
 		{
-			systemPath = o;
+			systemPath = value;
 		}
 
 		internal string GetCadConfigPath()
@@ -247,49 +247,49 @@ namespace SimulationConfig
 			return cadConfigPath;
 		}
 
-		internal void SetCadConfigPath(string o)
+		internal void SetCadConfigPath(string value)
 		{
-			cadConfigPath = o;
+			cadConfigPath = value;
 		}
 
-		internal string GetReportPath()
+		internal string GetMachiningInfoPath()
 		{
-			return reportPath;
+			return machiningInfoPath;
 		}
 
-		internal void SetReportPath(string o)
+		internal void SetMachiningInfoPath(string value)
 		{
-			reportPath = o;
+			machiningInfoPath = value;
 		}
 
-		internal string GetModulePath()
+		internal string GetMachinePath()
 		{
-			return modulePath;
+			return machinePath;
 		}
 
-		internal void SetModulePath(string o)
+		internal void SetMachinePath(string value)
 		{
-			modulePath = o;
+			machinePath = value;
 		}
 
-		internal string GetMaskFilePath()
+		internal string GetDrillListPath()
 		{
-			return maskFilePath;
+			return drillListPath;
 		}
 
-		internal void SetMaskFilePath(string o)
+		internal void SetDrillListPath(string value)
 		{
-			maskFilePath = o;
+			drillListPath = value;
 		}
 
-		internal string GetMaskIndexFile()
+		internal string GetAxisListPath()
 		{
-			return maskIndexFile;
+			return axisListPath;
 		}
 
-		internal void SetMaskIndexFile(string o)
+		internal void SetAxisListPath(string value)
 		{
-			maskIndexFile = o;
+			axisListPath = value;
 		}
 
 		internal bool GetSettingsLoaded()
@@ -297,9 +297,9 @@ namespace SimulationConfig
 			return settingsLoaded;
 		}
 
-		internal void SetSettingsLoaded(bool o)
+		internal void SetSettingsLoaded(bool value)
 		{
-			settingsLoaded = o;
+			settingsLoaded = value;
 		}
 
 		internal int GetDrillCount()
@@ -307,9 +307,9 @@ namespace SimulationConfig
 			return drillCount;
 		}
 
-		internal void SetDrillCount(int o)
+		internal void SetDrillCount(int value)
 		{
-			drillCount = o;
+			drillCount = value;
 		}
 
 		internal int GetSlotCount()
@@ -317,9 +317,9 @@ namespace SimulationConfig
 			return slotCount;
 		}
 
-		internal void SetSlotCount(int o)
+		internal void SetSlotCount(int value)
 		{
-			slotCount = o;
+			slotCount = value;
 		}
 
 		internal int GetSpareCount()
@@ -327,9 +327,9 @@ namespace SimulationConfig
 			return spareCount;
 		}
 
-		internal void SetSpareCount(int o)
+		internal void SetSpareCount(int value)
 		{
-			spareCount = o;
+			spareCount = value;
 		}
 
 		internal string GetDefaultAxisName()
@@ -406,144 +406,144 @@ namespace SimulationConfig
 			}
 		}
 
-		internal bool GetLegacyMode()
+		internal bool GetUseSeparateAppInfo()
 		{
-			return legacyMode;
+			return useSeparateAppInfo;
 		}
 
-		internal double GetScaleFactor()
+		internal double GetToolRadius()
 		{
-			return scaleFactor;
+			return toolRadius;
 		}
 
-		internal void SetScaleFactor(double o)
+		internal void SetToolRadius(double value)
 		{
-			scaleFactor = o;
+			toolRadius = value;
 		}
 
-		internal int GetWidthLimit()
+		internal int GetOwnSpindle()
 		{
-			return widthLimit;
+			return ownSpindle;
 		}
 
-		internal void SetWidthLimit(int o)
+		internal void SetOwnSpindle(int value)
 		{
-			widthLimit = o;
+			ownSpindle = value;
 		}
 
-		internal int GetMinimumPasses()
+		internal int GetSpindleNumber()
 		{
-			return minimumPasses;
+			return spindleNumber;
 		}
 
-		internal void SetMinimumPasses(int o)
+		internal void SetSpindleNumber(int value)
 		{
-			minimumPasses = o;
+			spindleNumber = value;
 		}
 
-		internal int GetStartIndex()
+		internal int GetFirstNcLine()
 		{
-			return startIndex;
+			return firstNcLine;
 		}
 
-		internal void SetStartIndex(int o)
+		internal void SetFirstNcLine(int value)
 		{
-			startIndex = o;
+			firstNcLine = value;
 		}
 
-		internal int GetEndIndex()
+		internal int GetLineDiff()
 		{
-			return endIndex;
+			return lineDiff;
 		}
 
-		internal void SetEndIndex(int o)
+		internal void SetLineDiff(int value)
 		{
-			endIndex = o;
+			lineDiff = value;
 		}
 
-		internal int GetRevision()
+		internal int GetToolCreationMode()
 		{
-			return revision;
+			return toolCreationMode;
 		}
 
-		internal void SetRevision(int o)
+		internal void SetToolCreationMode(int value)
 		{
-			revision = o;
+			toolCreationMode = value;
 		}
 
-		internal double GetTolerance()
+		internal double GetSlowMove()
 		{
-			return tolerance;
+			return slowMove;
 		}
 
-		internal void SetTolerance(double o)
+		internal void SetSlowMove(double value)
 		{
-			tolerance = o;
+			slowMove = value;
 		}
 
-		internal long GetTimeoutTicks()
+		internal long GetFeedrate()
 		{
-			return timeoutTicks;
+			return feedrate;
 		}
 
-		internal void SetTimeoutTicks(long o)
+		internal void SetFeedrate(long value)
 		{
-			timeoutTicks = o;
+			feedrate = value;
 		}
 
-		internal int GetRetryCount()
+		internal int GetSlowToFeed()
 		{
-			return retryCount;
+			return slowToFeed;
 		}
 
-		internal int GetOffsetX()
+		internal int GetCloseMachiningInfoWindows()
 		{
-			return offsetX;
+			return closeMachiningInfoWindows;
 		}
 
-		internal void SetOffsetX(int o)
+		internal void SetCloseMachiningInfoWindows(int value)
 		{
-			offsetX = o;
+			closeMachiningInfoWindows = value;
 		}
 
-		internal int GetOffsetY()
+		internal int GetHideOnError()
 		{
-			return offsetY;
+			return hideOnError;
 		}
 
-		internal void SetOffsetY(int o)
+		internal void SetHideOnError(int value)
 		{
-			offsetY = o;
+			hideOnError = value;
 		}
 
-		internal double GetGainA()
+		internal double GetAAngle()
 		{
-			return gainA;
+			return aAngle;
 		}
 
-		internal void SetGainA(double o)
+		internal void SetAAngle(double value)
 		{
-			gainA = o;
+			aAngle = value;
 		}
 
-		internal double GetGainB()
+		internal double GetBAngle()
 		{
-			return gainB;
+			return bAngle;
 		}
 
-		internal void SetGainB(double o)
+		internal void SetBAngle(double value)
 		{
-			gainB = o;
+			bAngle = value;
 		}
 
-		internal double GetGainC()
+		internal double GetCAngle()
 		{
-			return gainC;
+			return cAngle;
 		}
 
-		internal void SetGainC(double o)
+		internal void SetCAngle(double value)
 		{
-			gainC = o;
+			cAngle = value;
 		}
 
 		private void CreateArrays()
@@ -552,9 +552,9 @@ namespace SimulationConfig
 			if (GetDrillCount() > 0)
 			{
 				this.drills = new Measurements.Measurement[this.drillCount];
-				for (int o = 0; o < GetDrillCount(); o++)
+				for (int i = 0; i < GetDrillCount(); i++)
 				{
-					this.drills[o] = new Measurements.Measurement();
+					this.drills[i] = new Measurements.Measurement();
 				}
 			}
 			if (GetSlotCount() > 0)
@@ -594,79 +594,79 @@ namespace SimulationConfig
 			this.simVersion = int.Parse(this.ReadIniString("System", "Version", "0"));
 			// Only the exact string "1" enables this mode. Values such as "true" or " 1" leave it
 			// off.
-			this.legacyMode = (this.ReadIniString("GUI", "USE_SEPARATE_APP_INFO", "0") == "1");
+			this.useSeparateAppInfo = (this.ReadIniString("GUI", "USE_SEPARATE_APP_INFO", "0") == "1");
 
-			this.binPath = this.ReadIniString("Files", "PATH_NAME_NC", "plot.dxf");
-			this.ExpandPathVariables(ref this.binPath);
+			this.ncPath = this.ReadIniString("Files", "PATH_NAME_NC", "plot.dxf");
+			this.ExpandPathVariables(ref this.ncPath);
 			// The default is the field's current value, which is null on first construction. The
 			// API treats a null default as an empty string, so an absent key yields "".
 			this.systemPath = this.ReadIniString("Files", "PATH_NAME_NB", this.systemPath);
 			this.ExpandPathVariables(ref this.systemPath);
 			this.cadConfigPath = this.ReadIniString("Files", "PATH_NAME_CLP", this.cadConfigPath);
 			this.ExpandPathVariables(ref this.cadConfigPath);
-			// The default is binPath after expansion, so an absent key makes the report path equal
-			// the NC path.
-			this.reportPath = this.ReadIniString("Files", "PATH_NAME_MACHINING_INFO", this.binPath);
-			this.ExpandPathVariables(ref this.reportPath);
-			this.modulePath = this.ReadIniString("Files", "PATH_NAME_MACHINE", this.modulePath);
-			this.ExpandPathVariables(ref this.modulePath);
+			// The default is ncPath after expansion, so an absent key makes the machining info
+			// path equal the NC path.
+			this.machiningInfoPath = this.ReadIniString("Files", "PATH_NAME_MACHINING_INFO", this.ncPath);
+			this.ExpandPathVariables(ref this.machiningInfoPath);
+			this.machinePath = this.ReadIniString("Files", "PATH_NAME_MACHINE", this.machinePath);
+			this.ExpandPathVariables(ref this.machinePath);
 
 			//number of systems
-			string Systems = this.ReadIniString("ProbeSystems", "Systems", "");
-			string[] Systems1;
+			string list = this.ReadIniString("ProbeSystems", "Systems", "");
+			string[] entries;
 
-			// With an empty or absent value, axes stays null and drillCount stays 0, so
+			// With an empty or absent value, probeSystems stays null and drillCount stays 0, so
 			// CreateArrays later leaves drills null as well.
-			if (Systems != null && Systems.Length > 0)
+			if (list != null && list.Length > 0)
 			{
 				// The format is "Body#Header;Body#Header;...", empty entries are skipped. Every
 				// entry needs at least one '#'. Otherwise index 1 is out of range, the exception
 				// reaches the constructor's catch, and loading fails.
-				Systems1 = Systems.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-				axes = new Messages.Message[Systems1.Length];
+				entries = list.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+				probeSystems = new Messages.Message[entries.Length];
 				// The drill count is tied to the number of probe systems, one Measurement per
 				// system.
-				drillCount = Systems1.Length;
-				for (int i = 0; i < Systems1.Length; i++)
+				drillCount = entries.Length;
+				for (int i = 0; i < entries.Length; i++)
 				{
-					string[] System1 = Systems1[i].Split(new char[] { '#' });
-					axes[i] = new Messages.Message();
-					axes[i].Body = System1[0];
-					axes[i].Header = System1[1];
+					string[] fields = entries[i].Split(new char[] { '#' });
+					probeSystems[i] = new Messages.Message();
+					probeSystems[i].Body = fields[0];
+					probeSystems[i].Header = fields[1];
 				}
 			}
 
 			//axes
-			Systems = this.ReadIniString("ProbeSystems", "AxNames", "");
-			// With an empty or absent value, cmdEntries stays null and slotCount stays 0, so no
+			list = this.ReadIniString("ProbeSystems", "AxNames", "");
+			// With an empty or absent value, axisEntries stays null and slotCount stays 0, so no
 			// mask rows or mask table are created.
-			if (Systems != null && Systems.Length > 0)
+			if (list != null && list.Length > 0)
 			{
 				// The format is "Name#Code[#Priority[#Note]]" separated by ';', empty entries are
 				// skipped. A non-numeric Priority throws out of the whole load.
-				Systems1 = Systems.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-				cmdEntries = new Entries.CatalogEntry[Systems1.Length];
+				entries = list.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+				axisEntries = new Entries.CatalogEntry[entries.Length];
 
 				// slotCount is the first dimension of maskTable and the length of maskRows.
-				this.slotCount = Systems1.Length;
-				for (int i = 0; i < Systems1.Length; i++)
+				this.slotCount = entries.Length;
+				for (int i = 0; i < entries.Length; i++)
 				{
-					string[] System1 = Systems1[i].Split(new char[] { '#' });
-					cmdEntries[i] = new Entries.CatalogEntry();
+					string[] fields = entries[i].Split(new char[] { '#' });
+					axisEntries[i] = new Entries.CatalogEntry();
 					// When the entry has no second field, Code is left unset.
-					if (System1.Length > 1)
-						cmdEntries[i].Code = System1[1];
-					cmdEntries[i].Name = System1[0];
+					if (fields.Length > 1)
+						axisEntries[i].Code = fields[1];
+					axisEntries[i].Name = fields[0];
 					// When the entry has no third field, Priority defaults to 1.
-					if (System1.Length > 2)
-						cmdEntries[i].Priority = int.Parse(System1[2]);
+					if (fields.Length > 2)
+						axisEntries[i].Priority = int.Parse(fields[2]);
 					else
-						cmdEntries[i].Priority = 1;
+						axisEntries[i].Priority = 1;
 					// When the entry has no fourth field, Note defaults to "NCPROG".
-					if (System1.Length > 3)
-						cmdEntries[i].Note = System1[3];
+					if (fields.Length > 3)
+						axisEntries[i].Note = fields[3];
 					else
-						cmdEntries[i].Note = "NCPROG";
+						axisEntries[i].Note = "NCPROG";
 				}
 			}
 
@@ -678,8 +678,8 @@ namespace SimulationConfig
 			{
 				this.numDrillsForMask = 32;
 			}
-			this.maskFilePath = this.ReadIniString("ProbeSystems", "DrillList", "");
-			this.maskIndexFile = this.ReadIniString("ProbeSystems", "AxList", "");
+			this.drillListPath = this.ReadIniString("ProbeSystems", "DrillList", "");
+			this.axisListPath = this.ReadIniString("ProbeSystems", "AxList", "");
 
 			this.ipcAxisName = this.ReadIniString("ProbeSystems", "Axis", "SimVisionAxis");
 			this.ipcDrillName = this.ReadIniString("ProbeSystems", "Drill", "SimVisionDrill");
@@ -687,30 +687,30 @@ namespace SimulationConfig
 			this.ipcAlbatros = this.ReadIniString("ProbeSystems", "Albatros", "SimVisionAlbatros");
 			this.ipcDoublesName = this.ReadIniString("ProbeSystems", "Doubles", "SimVisionDoubles");
 
-			this.scaleFactor = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "TOOL_RADIUS", "1")));
-			this.widthLimit = int.Parse(this.ReadIniString("ProbeSystems", "OWN_SPINDLE", "1"));
-			this.minimumPasses = int.Parse(this.ReadIniString("ProbeSystems", "SPINDLE_NUMBER", "1"));
-			// minimumPasses is kept at least 1, so 0 or a negative value in the file becomes 1.
-			if (this.minimumPasses < 1)
+			this.toolRadius = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "TOOL_RADIUS", "1")));
+			this.ownSpindle = int.Parse(this.ReadIniString("ProbeSystems", "OWN_SPINDLE", "1"));
+			this.spindleNumber = int.Parse(this.ReadIniString("ProbeSystems", "SPINDLE_NUMBER", "1"));
+			// spindleNumber is kept at least 1, so 0 or a negative value in the file becomes 1.
+			if (this.spindleNumber < 1)
 			{
-				this.minimumPasses = 1;
+				this.spindleNumber = 1;
 			}
-			this.startIndex = int.Parse(this.ReadIniString("ProbeSystems", "FIRST_NC_LINE", "1"));
-			this.endIndex = int.Parse(this.ReadIniString("ProbeSystems", "LINE_DIFF", "1"));
-			this.revision = int.Parse(this.ReadIniString("ProbeSystems", "ADDITIONAL_TOOL_CREATION_MODE", "0"));
-			Support.MessageLog.WriteLog("Mode " + this.revision.ToString());
+			this.firstNcLine = int.Parse(this.ReadIniString("ProbeSystems", "FIRST_NC_LINE", "1"));
+			this.lineDiff = int.Parse(this.ReadIniString("ProbeSystems", "LINE_DIFF", "1"));
+			this.toolCreationMode = int.Parse(this.ReadIniString("ProbeSystems", "ADDITIONAL_TOOL_CREATION_MODE", "0"));
+			Support.MessageLog.WriteLog("Mode " + this.toolCreationMode.ToString());
 			// This key is read as a long and parsed with long.Parse, so values beyond the int
 			// range are accepted.
-			this.timeoutTicks = long.Parse(this.ReadIniString("ProbeSystems", "FEEDRATE", "0"));
-			this.tolerance = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "SLOW_MOVE", "100.0")));
-			this.retryCount = int.Parse(this.ReadIniString("ProbeSystems", "SLOW_TO_FEED", "0"));
+			this.feedrate = long.Parse(this.ReadIniString("ProbeSystems", "FEEDRATE", "0"));
+			this.slowMove = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("ProbeSystems", "SLOW_MOVE", "100.0")));
+			this.slowToFeed = int.Parse(this.ReadIniString("ProbeSystems", "SLOW_TO_FEED", "0"));
 
-			this.offsetX = int.Parse(this.ReadIniString("System", "CLOSE_MACHINING_INFO_WINDOWS", "0"));
-			this.offsetY = int.Parse(this.ReadIniString("System", "HIDE_ON_ERROR", "0"));
+			this.closeMachiningInfoWindows = int.Parse(this.ReadIniString("System", "CLOSE_MACHINING_INFO_WINDOWS", "0"));
+			this.hideOnError = int.Parse(this.ReadIniString("System", "HIDE_ON_ERROR", "0"));
 
-			this.gainA = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "A_ANGLE", "0")));
-			this.gainB = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "B_ANGLE", "0")));
-			this.gainC = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "C_ANGLE", "0")));
+			this.aAngle = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "A_ANGLE", "0")));
+			this.bAngle = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "B_ANGLE", "0")));
+			this.cAngle = double.Parse(Support.MessageLog.NormalizeDecimalSeparator(this.ReadIniString("USER_INSPECTION_COORD_SYSTEM", "C_ANGLE", "0")));
 			// The existence check comes after all reads, so a missing file still leaves every
 			// field filled with its default. Only settingsLoaded stays false, which makes the
 			// constructor skip CreateArrays and report an error.
@@ -724,22 +724,21 @@ namespace SimulationConfig
 			this.settingsLoaded = true;
 		}
 
-		private string ReadIniString(string o, string s, string t)
+		private string ReadIniString(string section, string key, string defaultValue)
 		{
 			// The buffer holds 511 characters including the terminator, so longer values come back
 			// truncated to 510 characters without any error.
-			System.Text.StringBuilder s2 = new System.Text.StringBuilder(511);
-			SimulationSettings.GetPrivateProfileString(o, s, t, s2, 511, this.iniPath);
-			return s2.ToString();
+			System.Text.StringBuilder result = new System.Text.StringBuilder(511);
+			SimulationSettings.GetPrivateProfileString(section, key, defaultValue, result, 511, this.iniPath);
+			return result.ToString();
 		}
 
-		private string GetDirectoryName(string o)
+		private string GetDirectoryName(string path)
 		{
 			// A relative path resolves against the current working directory. For a root path,
 			// Directory is null and the next line throws.
-			System.IO.FileInfo fileInfo = new System.IO.FileInfo(o);
-			string result = fileInfo.Directory.FullName;
-			return result;
+			System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
+			return fileInfo.Directory.FullName;
 		}
 
 		/// <summary>
@@ -747,18 +746,18 @@ namespace SimulationConfig
 		/// placeholders comes back lowercased and otherwise unchanged. A null argument throws, but
 		/// ReadIniString never returns null.
 		/// </summary>
-		private void ExpandPathVariables(ref string o)
+		private void ExpandPathVariables(ref string path)
 		{
 			// Each step lowercases the whole string before replacing. Placeholders therefore match
 			// in any case, but the result is always entirely lower case, including directories
 			// inserted by earlier steps. For example, "${ID_BIN}Plot.DXF" becomes the bin
 			// directory in lower case followed by "plot.dxf".
-			o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_bin}", RalneVo.ClassLibraries.PrinefenIni.GetDirBin());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_system}", RalneVo.ClassLibraries.PrinefenIni.GetDirSystem());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_apps}", RalneVo.ClassLibraries.PrinefenIni.GetDirCadConfig());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_rpt}", RalneVo.ClassLibraries.PrinefenIni.GetDirReport());
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_common}", RalneVo.ClassLibraries.PrinefenIni.GetDirModule(0));
-            o = o.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_soltavex_configuration}", RalneVo.ClassLibraries.PrinefenIni.GetDirProduct());
+			path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_bin}", RalneVo.ClassLibraries.PrinefenIni.GetDirBin());
+            path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_system}", RalneVo.ClassLibraries.PrinefenIni.GetDirSystem());
+            path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_apps}", RalneVo.ClassLibraries.PrinefenIni.GetDirCadConfig());
+            path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_rpt}", RalneVo.ClassLibraries.PrinefenIni.GetDirReport());
+            path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_common}", RalneVo.ClassLibraries.PrinefenIni.GetDirModule(0));
+            path = path.ToLower(System.Globalization.CultureInfo.InvariantCulture).Replace("${id_soltavex_configuration}", RalneVo.ClassLibraries.PrinefenIni.GetDirProduct());
 		}
 	}
 }
