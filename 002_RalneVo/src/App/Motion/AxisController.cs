@@ -58,101 +58,101 @@ namespace App.Motion
             }
         }
 
-        public void MoveAxis(ref AxSimulation o, double s, RalneVo.SelveZo.EnumUnit t)
+        public void MoveAxis(ref AxSimulation simulation, double position, RalneVo.SelveZo.EnumUnit unit)
         {
             // Rotary axes (GetType returns 0) take radians when the unit is ALBATROS, so degrees
             // are divided by 57.3; e.g. 90 becomes about 1.571. Linear axes pass through
             // unchanged.
-            if ((t == RalneVo.SelveZo.EnumUnit.ALBATROS) && (o.GetType(this.AxisIndex) == 0))
+            if ((unit == RalneVo.SelveZo.EnumUnit.ALBATROS) && (simulation.GetType(this.AxisIndex) == 0))
             {
-                s /= 57.3;
+                position /= 57.3;
             }
-            o.MoveAxis(this.AxisIndex, s);
+            simulation.MoveAxis(this.AxisIndex, position);
             // Status is set only after the move call returns, so a throwing call leaves the
             // previous status in place.
             this.Status = 0x7d2;
         }
 
-        public void SetPosition(ref AxSimulation o, double s, RalneVo.SelveZo.EnumUnit t)
+        public void SetPosition(ref AxSimulation simulation, double position, RalneVo.SelveZo.EnumUnit unit)
         {
             // Same degree-to-radian rule as MoveAxis; other units and linear axes are passed on
             // unchanged.
-            if ((t == RalneVo.SelveZo.EnumUnit.ALBATROS) && (o.GetType(this.AxisIndex) == 0))
+            if ((unit == RalneVo.SelveZo.EnumUnit.ALBATROS) && (simulation.GetType(this.AxisIndex) == 0))
             {
-                s /= 57.3;
+                position /= 57.3;
             }
-            o.SetPos(this.AxisIndex, s);
+            simulation.SetPos(this.AxisIndex, position);
             this.Status = 0x7d2;
         }
 
-        public void SetVelocity(ref AxSimulation o, int s, double t, RalneVo.SelveZo.EnumUnit x)
+        public void SetVelocity(ref AxSimulation simulation, int factor, double velocity, RalneVo.SelveZo.EnumUnit unit)
         {
-            if (x == RalneVo.SelveZo.EnumUnit.ALBATROS)
+            if (unit == RalneVo.SelveZo.EnumUnit.ALBATROS)
             {
-                if (o.GetType(this.AxisIndex) == 0)
+                if (simulation.GetType(this.AxisIndex) == 0)
                 {
-                    t /= 57.3;
+                    velocity /= 57.3;
                 }
                 else
                 {
                     // A linear rate is scaled by 1000/60; e.g. 600 per minute becomes 10000.
-                    t *= 16.66666667;
+                    velocity *= 16.66666667;
                 }
             }
-            // The result is multiplied once by s, so s = 0 sends zero velocity.
-            o.SetVel(this.AxisIndex, t * s);
+            // The result is multiplied once by factor, so factor = 0 sends zero velocity.
+            simulation.SetVel(this.AxisIndex, velocity * factor);
         }
 
-        public void SetAcceleration(ref AxSimulation o, int s, double t, double x, RalneVo.SelveZo.EnumUnit y)
+        public void SetAcceleration(ref AxSimulation simulation, int factor, double value, double rate, RalneVo.SelveZo.EnumUnit unit)
         {
-            if (y == RalneVo.SelveZo.EnumUnit.ALBATROS)
+            if (unit == RalneVo.SelveZo.EnumUnit.ALBATROS)
             {
-                if (o.GetType(this.AxisIndex) == 0)
+                if (simulation.GetType(this.AxisIndex) == 0)
                 {
-                    // Here t is a ramp time in milliseconds and x the target rate, so rate /
-                    // seconds gives acceleration; e.g. x = 2, t = 500 gives 4. A t of zero divides
-                    // to infinity.
-                    t = x / (t / 1000.0);
+                    // Here value is a ramp time in milliseconds and rate the target rate, so rate /
+                    // seconds gives acceleration; e.g. rate = 2, value = 500 gives 4. A value of zero
+                    // divides to infinity.
+                    value = rate / (value / 1000.0);
                 }
                 else
                 {
-                    t = (16.66666667 * x) / (t / 1000.0);
+                    value = (16.66666667 * rate) / (value / 1000.0);
                 }
             }
-            // The value is multiplied by s twice, so s = 2 gives four times t.
-            o.SetAcc(this.AxisIndex, ((t * s) * s));
+            // The value is multiplied by factor twice, so factor = 2 gives four times value.
+            simulation.SetAcc(this.AxisIndex, ((value * factor) * factor));
         }
 
-        public void SetDeceleration(ref AxSimulation o, int s, double t, double x, RalneVo.SelveZo.EnumUnit y)
+        public void SetDeceleration(ref AxSimulation simulation, int factor, double value, double rate, RalneVo.SelveZo.EnumUnit unit)
         {
-            if (y == RalneVo.SelveZo.EnumUnit.ALBATROS)
+            if (unit == RalneVo.SelveZo.EnumUnit.ALBATROS)
             {
-                if (o.GetType(this.AxisIndex) == 0)
+                if (simulation.GetType(this.AxisIndex) == 0)
                 {
                     // Same ramp rule as SetAcceleration, with the same zero-time hazard.
-                    t = x / (t / 1000.0);
+                    value = rate / (value / 1000.0);
                 }
                 else
                 {
-                    t = (16.66666667 * x) / (t / 1000.0);
+                    value = (16.66666667 * rate) / (value / 1000.0);
                 }
             }
-            o.SetDec(this.AxisIndex, ((t * s) * s));
+            simulation.SetDec(this.AxisIndex, ((value * factor) * factor));
         }
 
-        public static string StripPrefix(string o)
+        public static string StripPrefix(string text)
         {
             // Substring(0, 1) throws on an empty string.
-            if (!(o.Substring(0, 1) == ResourceStrings.vr(0x6496)))
+            if (!(text.Substring(0, 1) == ResourceStrings.vr(0x6496)))
             {
-                return o;
+                return text;
             }
-            return o.Substring(1, o.Length - 1);
+            return text.Substring(1, text.Length - 1);
         }
 
-        public static bool HasPrefix(string o)
+        public static bool HasPrefix(string text)
         {
-            return (o.Substring(0, 1) == ResourceStrings.vr(0x6496));
+            return (text.Substring(0, 1) == ResourceStrings.vr(0x6496));
         }
     }
 }
