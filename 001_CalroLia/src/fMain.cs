@@ -189,20 +189,13 @@ namespace CalroLia
                 }
                 else
                 {
-                    // View code 2 selects the front view in LoadDefaultView.
-                    _settings.CameraDefaultView = 2;
-                    int[] frontView = { 0, 0, 0 };
-                    _settings.ViewRotationalMatrix_Front = frontView;
-                    int[] backView = { 0, 0, 180 };
-                    _settings.ViewRotationalMatrix_Back = backView;
-                    int[] leftView = { 0, 0, 90 };
-                    _settings.ViewRotationalMatrix_Left = leftView;
-                    int[] rightView = { 0, 0, 270 };
-                    _settings.ViewRotationalMatrix_Right = rightView;
-                    int[] upView = { 90, 0, 0 };
-                    _settings.ViewRotationalMatrix_Up = upView;
-                    int[] downView = { -90, 0, 0 };
-                    _settings.ViewRotationalMatrix_Down = downView;
+                    _settings.CameraDefaultView = (int)Simul3D_Settings.EnCameraDefaultView.Front;
+                    _settings.ViewRotationalMatrix_Front = new int[] { 0, 0, 0 };
+                    _settings.ViewRotationalMatrix_Back = new int[] { 0, 0, 180 };
+                    _settings.ViewRotationalMatrix_Left = new int[] { 0, 0, 90 };
+                    _settings.ViewRotationalMatrix_Right = new int[] { 0, 0, 270 };
+                    _settings.ViewRotationalMatrix_Up = new int[] { 90, 0, 0 };
+                    _settings.ViewRotationalMatrix_Down = new int[] { -90, 0, 0 };
                     _settings.LoadToolOutfitFromCSVFile = false;
                 }
             }
@@ -570,7 +563,7 @@ namespace CalroLia
         {
             // The last three zeros are passed the same way for every view. Only the three stored
             // angles differ between views.
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Up[0], (double)this._settings.ViewRotationalMatrix_Up[1], (double)this._settings.ViewRotationalMatrix_Up[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Up[0], this._settings.ViewRotationalMatrix_Up[1], this._settings.ViewRotationalMatrix_Up[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! UP view.");
             }
@@ -583,7 +576,7 @@ namespace CalroLia
 
         private void CameraView_Down()
         {
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Down[0], (double)this._settings.ViewRotationalMatrix_Down[1], (double)this._settings.ViewRotationalMatrix_Down[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Down[0], this._settings.ViewRotationalMatrix_Down[1], this._settings.ViewRotationalMatrix_Down[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! DOWN view.");
             }
@@ -596,7 +589,7 @@ namespace CalroLia
 
         private void CameraView_Front()
         {
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Front[0], (double)this._settings.ViewRotationalMatrix_Front[1], (double)this._settings.ViewRotationalMatrix_Front[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Front[0], this._settings.ViewRotationalMatrix_Front[1], this._settings.ViewRotationalMatrix_Front[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! FRONT view.");
             }
@@ -609,7 +602,7 @@ namespace CalroLia
 
         private void CameraView_Back()
         {
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Back[0], (double)this._settings.ViewRotationalMatrix_Back[1], (double)this._settings.ViewRotationalMatrix_Back[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Back[0], this._settings.ViewRotationalMatrix_Back[1], this._settings.ViewRotationalMatrix_Back[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! BACK view.");
             }
@@ -622,7 +615,7 @@ namespace CalroLia
 
         private void CameraView_Left()
         {
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Left[0], (double)this._settings.ViewRotationalMatrix_Left[1], (double)this._settings.ViewRotationalMatrix_Left[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Left[0], this._settings.ViewRotationalMatrix_Left[1], this._settings.ViewRotationalMatrix_Left[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! LEFT view.");
             }
@@ -635,7 +628,7 @@ namespace CalroLia
 
         private void CameraView_Right()
         {
-            if (!Simul3D.ChangeView_RotationMatrix((double)this._settings.ViewRotationalMatrix_Right[0], (double)this._settings.ViewRotationalMatrix_Right[1], (double)this._settings.ViewRotationalMatrix_Right[2], 0.0, 0.0, 0.0))
+            if (!Simul3D.ChangeView_RotationMatrix(this._settings.ViewRotationalMatrix_Right[0], this._settings.ViewRotationalMatrix_Right[1], this._settings.ViewRotationalMatrix_Right[2], 0.0, 0.0, 0.0))
             {
                 System.Windows.Forms.MessageBox.Show("Error setting view! RIGHT view.");
             }
@@ -763,7 +756,6 @@ namespace CalroLia
         /// </summary>
         private bool UpdateSettingInSimul3D_ini()
         {
-            bool flag;
             try
             {
                 Simul3D.TimerManagementEnabled = this._settings.TimerManagementEnabled;
@@ -806,14 +798,13 @@ namespace CalroLia
                 }
                 // The result reflects only the simulator save. The INI writes are not checked, and
                 // any exception is shown and gives false.
-                flag = saved;
+                return saved;
             }
             catch (Exception ex)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("Error saving settings!" + Environment.NewLine + "Error: " + ex.Message);
-                flag = false;
+                return false;
             }
-            return flag;
         }
 
         protected override void Dispose(bool disposing)

@@ -91,20 +91,20 @@ namespace Support
 			if (loggingEnabled)
 			{
 				// Create a writer and open the file: 
-				using (StreamWriter jl = File.AppendText(logFilePath))
+				using (StreamWriter writer = File.AppendText(logFilePath))
 				{
-					jl.AutoFlush = true;
+					writer.AutoFlush = true;
 
 					//scrivo la linea di inizio nuova esecuzione
-					jl.Write(ResourceStrings.vr(25098));
-					jl.Write(ResourceStrings.vr(25126), DateTime.Now.ToLongTimeString(), DateTime.Now.ToLongDateString());
-					jl.Write(ResourceStrings.vr(25144));
+					writer.Write(ResourceStrings.vr(25098));
+					writer.Write(ResourceStrings.vr(25126), DateTime.Now.ToLongTimeString(), DateTime.Now.ToLongDateString());
+					writer.Write(ResourceStrings.vr(25144));
 
 					//scrivo il contenuto del log
-					jl.WriteLine(ResourceStrings.vr(25154), message);
+					writer.WriteLine(ResourceStrings.vr(25154), message);
 
 					//chiudo il file che mi viene restituito..
-					jl.Close();
+					writer.Close();
 				}
 			}
 		}//chiude metodo WriteLog
@@ -159,7 +159,6 @@ namespace Support
 			// Zero, and any selector other than 1 to 3, yields 0.
 			if (RGBComp == 0)
 				return 0;
-			var orig = Color.FromArgb((int)color);
 			switch (RGBComp)
 			{
 				case 1:
@@ -167,24 +166,21 @@ namespace Support
 						// Select R
 						long mask = long.Parse(ResourceStrings.vr(25176), NumberStyles.HexNumber);
 						// The channel bits keep their position; the result is not shifted down.
-						var matched = color & mask;
-						return matched;
+						return color & mask;
 					}
 
 				case 2:
 					{
 						// Select G
 						long mask = long.Parse(ResourceStrings.vr(25192), NumberStyles.HexNumber);
-						var matched = color & mask;
-						return matched;
+						return color & mask;
 					}
 
 				case 3:
 					{
 						//Select B
 						long mask = long.Parse(ResourceStrings.vr(25208), NumberStyles.HexNumber);
-						var matched = color & mask;
-						return matched;
+						return color & mask;
 					}
 				default:
 					return 0;
