@@ -97,11 +97,10 @@ namespace XmlPatching
 					// catch swallows that and the walk goes on into the node's children.
 					try
 					{
-						int first1 = 0;
 						int last1 = node1.Attributes.Count - 1;
 						// Both names are tested on every attribute; an attribute edit inside the
 						// loop does not change the count, so indexes stay valid.
-						for (int k = first1; k <= last1; k++)
+						for (int k = 0; k <= last1; k++)
 						{
 							if (node1.Attributes[k].Name == ad.ResourceStrings.vr(168))
 							{
@@ -126,9 +125,8 @@ namespace XmlPatching
 						}
 						try
 						{
-							int first2 = 0;
 							int last2 = node2.Attributes.Count - 1;
-							for (int l = first2; l <= last2; l++)
+							for (int l = 0; l <= last2; l++)
 							{
 								if (node2.Attributes[l].Name == ad.ResourceStrings.vr(168))
 								{
@@ -153,9 +151,8 @@ namespace XmlPatching
 							}
 							try
 							{
-								int first3 = 0;
 								int last3 = node3.Attributes.Count - 1;
-								for (int m = first3; m <= last3; m++)
+								for (int m = 0; m <= last3; m++)
 								{
 									if (node3.Attributes[m].Name == ad.ResourceStrings.vr(168))
 									{
@@ -180,9 +177,8 @@ namespace XmlPatching
 								}
 								try
 								{
-									int first4 = 0;
 									int last4 = node4.Attributes.Count - 1;
-									for (int n = first4; n <= last4; n++)
+									for (int n = 0; n <= last4; n++)
 									{
 										if (node4.Attributes[n].Name == ad.ResourceStrings.vr(168))
 										{
@@ -207,9 +203,8 @@ namespace XmlPatching
 									}
 									try
 									{
-										int first5 = 0;
 										int last5 = node5.Attributes.Count - 1;
-										for (int i = first5; i <= last5; i++)
+										for (int i = 0; i <= last5; i++)
 										{
 											if (node5.Attributes[i].Name == ad.ResourceStrings.vr(168))
 											{
@@ -234,9 +229,8 @@ namespace XmlPatching
 										}
 										try
 										{
-											int first6 = 0;
 											int last6 = node6.Attributes.Count - 1;
-											for (int j = first6; j <= last6; j++)
+											for (int j = 0; j <= last6; j++)
 											{
 												if (node6.Attributes[j].Name == ad.ResourceStrings.vr(168))
 												{

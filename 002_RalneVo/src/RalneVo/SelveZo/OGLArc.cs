@@ -239,27 +239,27 @@ namespace RalneVo.SelveZo
 		}
 
 		/// <summary>
-		/// Builds in-plane axes n and p from the extrusion vector o. When o lies almost along Z
+		/// Builds in-plane axes n and p from the extrusion vector. When it lies almost along Z
 		/// (|x| and |y| below 1/64), Y is crossed instead of Z so the cross product does not
 		/// vanish.
 		/// </summary>
-		protected Transformation AutocadECS(double[] o)
+		protected Transformation AutocadECS(double[] extrusion)
 		{
-			double[] globalZ= new double[3]{0, 1, 0};
-			double[] temp= new double[3]{0, 0, 1};
+			double[] globalY= new double[3]{0, 1, 0};
+			double[] globalZ= new double[3]{0, 0, 1};
 			double[] n= new double[3];
 			double[] p= new double[3];
 
-			if(Math.Abs(o[0]) < (1.0/64.0) && Math.Abs(o[1]) < (1.0/64.0))
+			if(Math.Abs(extrusion[0]) < (1.0/64.0) && Math.Abs(extrusion[1]) < (1.0/64.0))
 			{
-				n= Vector.Cross(globalZ, o);
+				n= Vector.Cross(globalY, extrusion);
 			}
 			else
 			{
-				n= Vector.Cross(temp, o);
+				n= Vector.Cross(globalZ, extrusion);
 			}
 			Vector.Normalize(ref n);
-			p= Vector.Cross(o, n);
+			p= Vector.Cross(extrusion, n);
 			Vector.Normalize(ref p);
 			return new Transformation(new double[3]{0, 0, 0}, n, p);
 		}
